@@ -4,12 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Runtime.Remoting.Messaging;
-using System.Reflection.Emit;
 using System.Windows.Forms;
-using static EVOCUTManager.ActionsTeachingDialog;
-using static EVOCUTManager.autoCutMedium;
-using static EVOCUTManager.RefrenceManager;
-using static EVOCUTManager.SetupDialog;
 
 namespace EVOCUTManager
 {
@@ -167,7 +162,6 @@ namespace EVOCUTManager
         private Button button_R_Feeder_Clear;
         private bool isExpanded = false;
         private int originalWidth = 511;
-        private IContainer components = null;
 
         /// <summary>
         /// The order matters here. The controls must exist before registering and applying language

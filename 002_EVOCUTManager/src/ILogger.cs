@@ -1,0 +1,7 @@
+namespace EVOCUTManager
+{
+    public interface ILogger
+    {
+        void Log(string message);
+    }
+}
