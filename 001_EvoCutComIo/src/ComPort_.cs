@@ -124,6 +124,7 @@ namespace EvoCutComIo
 
                 inBuffer = "";
                 _serialPort.Open();
+                StartMonoEmpfang();
             }
 
             catch (Exception) { DataReceived = false; throw; }
@@ -158,10 +159,30 @@ namespace EvoCutComIo
 
                 inBuffer = "";
                 _serialPort.Open();
+                StartMonoEmpfang();
             }
 
             catch (Exception) { DataReceived = false; throw; }
 
+        }
+
+        /// <summary>
+        /// Mono never raises DataReceived: there this loop, started after each open, calls the
+        /// handler while bytes wait, until the port it was started for is closed or replaced.
+        /// </summary>
+        private void StartMonoEmpfang()
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            SerialPort sp = _serialPort;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (sp == _serialPort && sp.IsOpen)
+                        if (sp.BytesToRead > 0) DataReceivedHandler(sp, null); else Thread.Sleep(1);
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
         }
 
         public bool WriteLine(string sMessage)

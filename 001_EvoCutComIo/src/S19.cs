@@ -21,22 +21,11 @@ namespace EvoCutComIo
             if (newFile)
                 return;
 
-            int iLine = 0;
             foreach (string sLine in File.ReadAllLines(file))
             {
-                iLine++;
                 string sRecord = sLine.TrimEnd();
-                if (sRecord == "")
-                    continue;
-
-                try
-                {
+                if (sRecord != "")
                     SRecordLines.Add(new S19Line(sRecord));
-                }
-                catch (FormatException ex)
-                {
-                    throw new FormatException(string.Format("Line {0}: {1}", iLine, ex.Message));
-                }
             }
         }
     }

@@ -387,6 +387,7 @@ namespace EVOCUTManager
                 textItems.Add("Text_textBox_L_Delete_after_Process", einstellungen.LöschenNachVerarbeitung.ToString());
                 textItems.Add("Text_textBox_L_Automatic_Processing", einstellungen.FeederSlotAutomatisch.ToString());
                 textItems.Add("Text_textBox_L_Additional_Information", einstellungen.Verdrahtungsdaten.ToString());
+                textItems.Add("Text_textBox_L_Advanced_Cross_Section", einstellungen.ErweitereQuerschnitte.ToString());
                 textItems.Add("Text_textBox_L_Max_Temperature", einstellungen.MaxTemp.ToString());
                 textItems.Add("Text_textBox_L_Length_Correction", einstellungen.Längenkorrektur.ToString());
                 // The flag is inverted for the paired radio box: a stored value of 1 shows "0"
@@ -419,10 +420,10 @@ namespace EVOCUTManager
                 textItems.Add("Text_textBox_L_Way_Rotation", FormatPosition(einstellungen.WegU_1, 1000, "0.000"));
                 textItems.Add("Text_textBox_L_max_Current_Feed", FormatPosition(einstellungen.MaxStromVorschub, 10, "0.0"));
                 textItems.Add("Text_textBox_L_max_Current_Cutting", FormatPosition(einstellungen.MaxStromSchneiden, 10, "0.0"));
-                textItems.Add("Text_textBox_L_Max_Speed", FormatPosition(einstellungen.MaxV, 100, "0.0"));
-                textItems.Add("Text_textBox_L_Min_Speed", FormatPosition(einstellungen.MinV, 100, "0.0"));
-                textItems.Add("Text_textBox_L_Speed_Open", FormatPosition(einstellungen.VÖffnen, 100, "0.0"));
-                textItems.Add("Text_textBox_L_Control_Speed", FormatPosition(einstellungen.VRegelung, 100, "0.0"));
+                textItems.Add("Text_textBox_L_Max_Speed", FormatPosition(einstellungen.MaxV, 100, "0.00"));
+                textItems.Add("Text_textBox_L_Min_Speed", FormatPosition(einstellungen.MinV, 100, "0.00"));
+                textItems.Add("Text_textBox_L_Speed_Open", FormatPosition(einstellungen.VÖffnen, 100, "0.00"));
+                textItems.Add("Text_textBox_L_Control_Speed", FormatPosition(einstellungen.VRegelung, 100, "0.00"));
                 textItems.Add("Text_textBox_L_Accuracy", einstellungen.Genauigkeit.ToString());
                 textItems.Add("Text_textBox_L_Load_Forwards", einstellungen.LadenVorwärts.ToString());
                 textItems.Add("Text_textBox_L_Feeder_On", einstellungen.FeederAn.ToString());
@@ -515,8 +516,8 @@ namespace EVOCUTManager
 
         /// <summary>
         /// Reads the base parameters, such as serial numbers, counters and the number of occupied
-        /// storage slots, and passes them to the setup view. It returns true whether or not the
-        /// read succeeded.
+        /// storage slots, and passes them to the mediator's base data. It returns the result of
+        /// the read.
         /// </summary>
         public bool GetGrundParameter()
         {
@@ -524,23 +525,25 @@ namespace EVOCUTManager
             // is sent up to 5 times before an error is reported.
             if (!serialInterface.GetGrundparameter(5))
             {
-                MessageBox.Show("Error GetParameter: " + serialInterface.sMessage);
-                _mediator.Log("ComDLL Error GetParameter: " + serialInterface.sMessage);
+                MessageBox.Show(_mediator.GetCurrentLanguagePack()["MF_Error_text_4"] + serialInterface.sMessage);
+                _mediator.Log("ComDLL Error GetGrundParameter: " + serialInterface.sMessage);
+                return false;
             }
             else
             {
                 Grundparameter Grundparameter = serialInterface.grundparameter;
                 Dictionary<string, string> textItems = new Dictionary<string, string>();
-                textItems.Add("Seriennummer:", Grundparameter.Seriennummer.ToString());
-                textItems.Add("Feederseriennummer:", Grundparameter.Feederseriennummer.ToString());
+                textItems.Add("Seriennummer", Grundparameter.Seriennummer.ToString());
+                textItems.Add("Feederseriennummer", Grundparameter.Feederseriennummer.ToString());
                 textItems.Add("Feederaktiv", Grundparameter.Feederaktiv.ToString());
-                textItems.Add("Softwareversion", Grundparameter.sSoftwareversion.ToString());
+                textItems.Add("Softwareversion", Grundparameter.sSoftwareversion.Trim('\0', ' '));
                 textItems.Add("Gesamtkilometerzähler", Grundparameter.Gesamtkilometerzähler.ToString());
                 textItems.Add("Servicezähler", Grundparameter.Servicezähler.ToString());
-                textItems.Add("Tageskilometerzähler", Grundparameter.Tageszähler.ToString());
+                textItems.Add("ServiceKilometerzähler", Grundparameter.ServiceKilometerzähler.ToString());
+                textItems.Add("Tageskilometerzähler", Grundparameter.Tageskilometerzähler.ToString());
                 textItems.Add("BelegteSpeicherplätze", Grundparameter.BelegteSpeicherplätze.ToString());
 
-                _mediator.UpdateECMaschinenSetup(textItems);
+                _mediator.UpdateECGrundParameter(textItems);
             }
 
             return true;
@@ -601,11 +604,29 @@ namespace EVOCUTManager
         /// <summary>
         /// Builds a completely new Einstellungen from the editor values, so any field whose key is
         /// absent keeps the type's default rather than the machine's current value. Unknown keys
-        /// are ignored. A value out of range for the target type, such as above 255 for a byte
-        /// field, or one that is not numeric makes Convert throw here. Nothing in this method
-        /// catches that.
+        /// are ignored. An empty value, one that is not numeric or one out of range for the target
+        /// type, such as above 255 for a byte field, leaves DataValid false, is logged and gives
+        /// false.
         /// </summary>
         public bool ECSetupupload(Dictionary<string,string> ECCurrentSetup)
+        {
+            try
+            {
+                return ECSetupuploadValues(ECCurrentSetup);
+            }
+            catch (Exception ex)
+            {
+                serialInterface.einstellungen.DataValid = false;
+                _mediator.Log(Tools.eException(ex, "ECSetupupload", "ComIO.cs"));
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Converts every value into the new Einstellungen; Convert throws on a value it cannot
+        /// take, and ECSetupupload catches that.
+        /// </summary>
+        private bool ECSetupuploadValues(Dictionary<string,string> ECCurrentSetup)
         {
             serialInterface.einstellungen = new EvoCutComIo.Einstellungen();
 
@@ -736,11 +757,11 @@ namespace EVOCUTManager
                         break;
 
                     case "max_Current_Feed":
-                        serialInterface.einstellungen.MaxStromVorschub = Convert.ToByte(ParseAndScale(key.Value, 2)); // (1/10 A); Standard: 20
+                        serialInterface.einstellungen.MaxStromVorschub = Convert.ToByte(ParseAndScale(key.Value, 1)); // (1/10 A); Standard: 20
                         break;
 
                     case "max_Current_Cutting":
-                        serialInterface.einstellungen.MaxStromSchneiden = Convert.ToByte(ParseAndScale(key.Value, 2)); // (1/10 A); Standard: 20
+                        serialInterface.einstellungen.MaxStromSchneiden = Convert.ToByte(ParseAndScale(key.Value, 1)); // (1/10 A); Standard: 20
 
                         break;
 
@@ -756,12 +777,12 @@ namespace EVOCUTManager
                         break;
 
                     case "Speed_Open":
-                        serialInterface.einstellungen.VÖffnen = Convert.ToByte(key.Value);  // (In 100 Schritten der Motorsteuerung); Standard: 10
+                        serialInterface.einstellungen.VÖffnen = Convert.ToByte(ParseAndScale(key.Value, 2));  // (In 100 Schritten der Motorsteuerung); Standard: 10
 
                         break;
 
                     case "Control_Speed":
-                        serialInterface.einstellungen.VRegelung = Convert.ToByte(key.Value);  // (In 100 Schritten der Motorsteuerung); Standard: 10
+                        serialInterface.einstellungen.VRegelung = Convert.ToByte(ParseAndScale(key.Value, 2));  // (In 100 Schritten der Motorsteuerung); Standard: 10
 
                         break;
 

@@ -376,6 +376,11 @@ namespace EVOCUTManager
             return comIO.GetParameter();
         }
 
+        public bool GetGrundParameter()
+        {
+            return comIO.GetGrundParameter();
+        }
+
         public bool GetFeedereinstellungenParameter()
         {
             return comIO.GetFeedereinstellungenParameter();
@@ -428,7 +433,7 @@ namespace EVOCUTManager
         public Setup Getdgsetup()
         {
             // This returns null when no main form is registered.
-            return mainForm?.Dgsetup();
+            return mainForm?.SetupInstance;
         }
 
         /// <summary>
@@ -1295,8 +1300,8 @@ namespace EVOCUTManager
                 Directory.CreateDirectory(filePath);
             }
             string[] xmlFiles = Directory.GetFiles(filePath, "Language_*.xml");
-            // The file list is taken before this block runs. A Language_en.xml written here is not
-            // read in this pass, so the built-in English pack stays current until the next start.
+            // A Language_en.xml written here is listed again below, so the first start already
+            // offers English in the language list.
             if (xmlFiles.Length == 0)
             {
                 // Write default language pack (en) to file
@@ -1314,6 +1319,7 @@ namespace EVOCUTManager
                     )
                 );
                 doc.Save(defaultFilePath);
+                xmlFiles = Directory.GetFiles(filePath, "Language_*.xml");
             }
             foreach (var file in xmlFiles)
             {

@@ -88,6 +88,7 @@ namespace EVOCUTManager
         void ChangeTextBoxFeederAssembly(string text);
         string[] GetAvailableCOMPorts();
         bool GetParameter();
+        bool GetGrundParameter();
         bool GetFeedereinstellungenParameter();
         /// <summary>
         /// Callers receive the shared serial and flash objects, so every caller works with the same

@@ -31,7 +31,7 @@ namespace EVOCUTManager
             // same value back to the configuration.
             checkBox_ShowAtStartup.Checked = showLanguageChecked;
         }
-        public string FormName => "MaschinenParameter";
+        public string FormName => "Language";
         public string GetText(string key)
         {
             // The key must name a direct child control. Nested controls are not searched here.

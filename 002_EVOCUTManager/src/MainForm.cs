@@ -805,5 +805,587 @@ namespace EVOCUTManager
         }
 
         #endregion
+
+        #region wire list
+
+        /// <summary>
+        /// Off while rows are read in (Open, CM->PC, USB import), so CellValidating and
+        /// CellValueChanged leave them alone.
+        /// </summary>
+        private bool bValidation = true;
+
+        /// <summary>
+        /// Rows of the list, also those a filter hides, so ComIO numbers new rows after them.
+        /// </summary>
+        public int DataGridViewRowCount
+        {
+            get { return dataSet1.Tables.Count == 0 ? 0 : dataSet1.Tables[0].Rows.Count; }
+        }
+
+        public void DisableDataGridViewValidation()
+        {
+            bValidation = false;
+        }
+
+        public void EnableDataGridViewValidation()
+        {
+            bValidation = true;
+        }
+
+        /// <summary>
+        /// Replaces the list with an empty one and shows the list buttons. Asks nothing: the
+        /// callers ask.
+        /// </summary>
+        public void CreatEmptydatagrid()
+        {
+            dataGridView1.DataSource = null;
+            dataSet1.Tables.Clear();
+            dataSet1.Tables.Add(dgView.CreateTable());
+            dgView.ProcessDataGridView(bEditMode);
+
+            button_MF_EditMode.Visible = true;
+            button_MF_ReNumber.Visible = true;
+            button_MF_DeleteAll.Visible = true;
+        }
+
+        /// <summary>
+        /// Writes a setup file with the built-in defaults ("-w"). The program goes on, so
+        /// "-w -e WriteDefaultSetup.xml" reads it back.
+        /// </summary>
+        private void WriteDefaultSetup(string fileName)
+        {
+            if (!cSetupTools.XML_Serializer(fileName, new Setup()))
+            {
+                MessageBox.Show(_mediator.GetCurrentLanguagePack()["MF_Warning_text_5"] + "\n" + cSetupTools.Message);
+            }
+        }
+
+        /// <summary>
+        /// Reads colours, titles and column indices from a setup file ("-e"); on failure the
+        /// defaults stay.
+        /// </summary>
+        private void ReadSetup(string fileName)
+        {
+            if (cSetupTools.XML_Deserialize(fileName, out object setupAusDatei, typeof(Setup)))
+            {
+                setup = (Setup)setupAusDatei;
+            }
+            else
+            {
+                MessageBox.Show(_mediator.GetCurrentLanguagePack()["MF_Warning_text_6"] + "\n" + cSetupTools.Message);
+            }
+        }
+
+        /// <summary>
+        /// Button images and logo named in the setup; files that do not exist are skipped and the
+        /// designer image stays.
+        /// </summary>
+        private void LoadIcons()
+        {
+            Project_Settings p = setup.ProjectSettings;
+            Dictionary<Button, string> bilder = new Dictionary<Button, string>
+            {
+                { button_DateiNeu, p.buttonDateiNeuBackgroundImage },
+                { button_DateiÖffnen, p.button_DateiÖffnenBackgroundImage },
+                { button_DateiSpeichern, p.button_DateiSpeichernBackgroundImage },
+                { button_Verbinden, p.button_VerbindenBackgroundImage },
+                { button_Pc2Ec, p.button_Pc2EcBackgroundImage },
+                { button_Ec2Pc, p.button_Ec2PcBackgroundImage },
+                { button_Start, p.button_StartBackgroundImage },
+                { button_USB, p.button_USBBackgroundImage },
+                { button_Setup, p.button_SetupBackgroundImage },
+                { button_ProgramPa, p.button_ProgramPaBackgroundImage },
+                { button_ProgramLang, p.button_ProgramLangBackgroundImage },
+                { button_FlashEC, p.button_FlashECBackgroundImage },
+                { button_InfoVersion, p.button_InfoVersionBackgroundImage },
+                { button_FeederManagement, p.button_FeederManagementBackgroundImage }
+            };
+            foreach (KeyValuePair<Button, string> bild in bilder)
+            {
+                if (File.Exists(bild.Value)) bild.Key.BackgroundImage = Image.FromFile(bild.Value);
+            }
+
+            string logo = String.IsNullOrEmpty(p.Logo) ? _mediator.Data.LogoPic : p.Logo;
+            if (File.Exists(logo)) pictureBox_Logo.Image = Image.FromFile(logo);
+        }
+
+        /// <summary>
+        /// Paints a tab header in the selected or normal colour of the setup.
+        /// </summary>
+        private void tabControl1_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            TabPage page = tabControl1.TabPages[e.Index];
+            string farbe = e.Index == tabControl1.SelectedIndex ? setup.ProjectSettings.tabPageSelectedBackColor : setup.ProjectSettings.tabPageNormalBackColor;
+            using (SolidBrush brush = new SolidBrush(dgView.GetColor(farbe)))
+            {
+                e.Graphics.FillRectangle(brush, e.Bounds);
+            }
+            TextRenderer.DrawText(e.Graphics, page.Text, tabControl1.Font, e.Bounds, page.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
+        private void Button_MouseEnter(object sender, EventArgs e)
+        {
+            ((Button)sender).BackColor = dgView.GetColor(setup.ProjectSettings.button_hoverBackColor);
+        }
+
+        private void Button_MouseLeave(object sender, EventArgs e)
+        {
+            ((Button)sender).BackColor = dgView.GetColor(setup.ProjectSettings.button_normalBackColor);
+        }
+
+        private void MainForm_Click(object sender, EventArgs e)
+        {
+            dataGridView1.ClearSelection();
+            ShowEditRow(false);
+        }
+
+        /// <summary>
+        /// Asks before rows are replaced; with a filter the text says so. True when there are no
+        /// rows or the user agrees.
+        /// </summary>
+        private bool DatenÜberschreibenBestätigt()
+        {
+            if (DataGridViewRowCount == 0) return true;
+            Dictionary<string, string> pack = _mediator.GetCurrentLanguagePack();
+            string key = dataSet1.Tables[0].DefaultView.RowFilter != "" ? "MF_Warning_text_3" : "MF_Warning_text_2";
+            return MessageBox.Show(pack[key], pack[key + "_titel"], MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
+        }
+
+        /// <summary>
+        /// New: an empty list, no file name.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            Dictionary<string, string> pack = _mediator.GetCurrentLanguagePack();
+            if (DataGridViewRowCount > 0 &&
+                MessageBox.Show(pack["MF_Warning_text_1"], pack["MF_Warning_text_1_titel"], MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+            {
+                return;
+            }
+            CreatEmptydatagrid();
+            sXmlFileName = sProject = "";
+            _mediator.Data.LastOpenProjectfileName = "";
+        }
+
+        /// <summary>
+        /// The project data folder, created when missing, where the file dialogs start.
+        /// </summary>
+        private string ProjektOrdner()
+        {
+            string folder = _mediator.Data.ProjectDataFolder;
+            if (!Directory.Exists(folder))
+            {
+                Directory.CreateDirectory(folder);
+            }
+            return folder;
+        }
+
+        private void button_DateiÖffnen_Click(object sender, EventArgs e)
+        {
+            if (!DatenÜberschreibenBestätigt()) return;
+
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
+                openFileDialog.InitialDirectory = ProjektOrdner();
+                openFileDialog.Filter = "xml files (*.xml)|*.xml";
+                openFileDialog.RestoreDirectory = true;
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    OpenProject(openFileDialog.FileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads a project file (root NewDataSet, rows Table) into a new list. Cross-section and
+        /// colour names must be those of the current language and units, else the list stays
+        /// empty. With a feeder, offers the feeder file "&lt;name&gt;_feeder.xml" beside it.
+        /// </summary>
+        internal void OpenProject(string path)
+        {
+            Dictionary<string, string> pack = _mediator.GetCurrentLanguagePack();
+
+            XDocument doc = null;
+            try
+            {
+                doc = XDocument.Load(path);
+            }
+            catch (System.Xml.XmlException)
+            {
+            }
+            if (doc == null || doc.Root.Name != "NewDataSet" || doc.Root.Elements().Any(x => x.Name != "Table"))
+            {
+                MessageBox.Show(pack["dg_Warning_text_2"], pack["dg_Warning_text_2_titel"], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            CreatEmptydatagrid();
+            DisableDataGridViewValidation();
+            dataSet1.ReadXml(path, XmlReadMode.IgnoreSchema);
+            EnableDataGridViewValidation();
+
+            DataTable table = dataSet1.Tables[0];
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                if (!_mediator.GetUnitIdMappings().ContainsKey(Zelle(table.Rows[i], "Querschnitt")) ||
+                    !_mediator.GetColorMappingsSetups().ContainsKey(Zelle(table.Rows[i], "Farbe")))
+                {
+                    MessageBox.Show(pack["MF_Error_text_3"] + (i + 1), pack["MF_Error_text_3_titel"], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    table.Rows.Clear();
+                    return;
+                }
+            }
+
+            sXmlFileName = path;
+            _mediator.Data.LastOpenProjectfileName = Path.GetFileNameWithoutExtension(path);
+
+            if (_mediator.CurrentFeederState != FeederState.NoFeeder)
+            {
+                string feederFile = Path.Combine(Path.GetDirectoryName(path), _mediator.Data.LastOpenProjectfileName + "_feeder.xml");
+                if (File.Exists(feederFile))
+                {
+                    if (MessageBox.Show(pack["MF_Warning_text_7"], pack["MF_Warning_text_7_titel"], MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        _mediator.LoadFeederDataIntoDictionaries(feederFile);
+                        textBox4.Text = _mediator.GetCurrentExtraFBSetupName();
+                        _mediator.ChangeTextBoxFeederAssembly(textBox4.Text);
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(pack["MF_Info_text_1"], pack["MF_Info_text_1_titel"], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+
+            CheckFeederviewer();
+            SetEditMode(false);
+        }
+
+        private void button_DateiSpeichern_Click(object sender, EventArgs e)
+        {
+            Dictionary<string, string> pack = _mediator.GetCurrentLanguagePack();
+            if (bEditMode)
+            {
+                MessageBox.Show(pack["dg_Warning_text_4"]);
+                return;
+            }
+            if (DataGridViewRowCount == 0)
+            {
+                MessageBox.Show(pack["dg_Warning_text_5"], pack["dg_Warning_text_5_titel"], MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+            {
+                saveFileDialog.InitialDirectory = ProjektOrdner();
+                saveFileDialog.Filter = "xml files (*.xml)|*.xml";
+                saveFileDialog.FileName = _mediator.Data.LastOpenProjectfileName;
+                saveFileDialog.RestoreDirectory = true;
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    SaveProject(saveFileDialog.FileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the whole list (also rows a filter hides) as project XML without schema.
+        /// </summary>
+        internal void SaveProject(string path)
+        {
+            Dictionary<string, string> pack = _mediator.GetCurrentLanguagePack();
+            dataSet1.WriteXml(path);
+            MessageBox.Show(pack["dg_Warning_text_3"] + path, pack["dg_Warning_text_3_titel"], MessageBoxButtons.OK, MessageBoxIcon.Information);
+            sXmlFileName = path;
+            _mediator.Data.LastOpenProjectfileName = Path.GetFileNameWithoutExtension(path);
+        }
+
+        /// <summary>
+        /// Entering edit mode drops filter and sort, so the grid shows the list in its order.
+        /// </summary>
+        private void button_EditMode_Click(object sender, EventArgs e)
+        {
+            if (!bEditMode && dataSet1.Tables.Count > 0)
+            {
+                dataSet1.Tables[0].DefaultView.RowFilter = "";
+                dataSet1.Tables[0].DefaultView.Sort = "";
+            }
+            SetEditMode(!bEditMode);
+        }
+
+        private static string Zelle(DataRow row, string column)
+        {
+            return row[column] == DBNull.Value ? "" : (string)row[column];
+        }
+
+        /// <summary>
+        /// The list row of the selected grid row, or null.
+        /// </summary>
+        private DataRow SelectedDataRow()
+        {
+            if (dataGridView1.SelectedRows.Count != 1) return null;
+            return ((DataRowView)dataGridView1.SelectedRows[0].DataBoundItem).Row;
+        }
+
+        private void SelectRow(DataRow row)
+        {
+            foreach (DataGridViewRow gridRow in dataGridView1.Rows)
+            {
+                if (((DataRowView)gridRow.DataBoundItem).Row == row)
+                {
+                    dataGridView1.CurrentCell = gridRow.Cells[0];
+                    gridRow.Selected = true;
+                    break;
+                }
+            }
+            ShowEditRow(true);
+        }
+
+        /// <summary>
+        /// Numbers the list 0001..n in its order.
+        /// </summary>
+        private void ReNumber()
+        {
+            if (dataSet1.Tables.Count == 0) return;
+            DataTable table = dataSet1.Tables[0];
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                table.Rows[i]["AktuelleLeitung"] = (i + 1).ToString("D4");
+            }
+        }
+
+        /// <summary>
+        /// New entry at the end: number, quantity 1, subset, bunch and feeder slot 0, the rest
+        /// empty.
+        /// </summary>
+        private void button1_ClickDataNeu(object sender, EventArgs e)
+        {
+            if (dataSet1.Tables.Count == 0) CreatEmptydatagrid();
+            DataTable table = dataSet1.Tables[0];
+            DataRow row = table.NewRow();
+            foreach (DataColumn column in table.Columns)
+            {
+                row[column] = "";
+            }
+            row["AktuelleLeitung"] = (table.Rows.Count + 1).ToString("D4");
+            row["Stückzahl"] = "1";
+            row["Teilmenge"] = "0";
+            row["Bündel"] = "0";
+            row["FeederSlot"] = "0";
+            table.Rows.Add(row);
+            SelectRow(row);
+        }
+
+        /// <summary>
+        /// Copies the selected row below itself. The rows after it move down one place by value,
+        /// so the list and its view keep the same order.
+        /// </summary>
+        private void button_Copy_Click_1(object sender, EventArgs e)
+        {
+            DataRow row = SelectedDataRow();
+            if (row == null) return;
+            DataTable table = row.Table;
+            int index = table.Rows.IndexOf(row);
+            table.Rows.Add(table.NewRow());
+            for (int i = table.Rows.Count - 1; i > index; i--)
+            {
+                table.Rows[i].ItemArray = table.Rows[i - 1].ItemArray;
+            }
+            ReNumber();
+            SelectRow(table.Rows[index + 1]);
+        }
+
+        private void button_DelData_Click(object sender, EventArgs e)
+        {
+            DataRow row = SelectedDataRow();
+            if (row == null) return;
+            row.Table.Rows.Remove(row);
+            ReNumber();
+            ShowEditRow(false);
+        }
+
+        private void button_NachOben_Click(object sender, EventArgs e)
+        {
+            Verschiebe(-1);
+        }
+
+        private void button_NachUnten_Click(object sender, EventArgs e)
+        {
+            Verschiebe(1);
+        }
+
+        /// <summary>
+        /// Swaps the selected row's values with its neighbour's and keeps it selected.
+        /// </summary>
+        private void Verschiebe(int richtung)
+        {
+            DataRow row = SelectedDataRow();
+            if (row == null) return;
+            DataTable table = row.Table;
+            int ziel = table.Rows.IndexOf(row) + richtung;
+            if (ziel < 0 || ziel >= table.Rows.Count) return;
+            object[] werte = table.Rows[ziel].ItemArray;
+            table.Rows[ziel].ItemArray = row.ItemArray;
+            row.ItemArray = werte;
+            ReNumber();
+            SelectRow(table.Rows[ziel]);
+        }
+
+        private void button_ReNumber_Click(object sender, EventArgs e)
+        {
+            ReNumber();
+        }
+
+        /// <summary>
+        /// DELETE ALL: empties the list after asking.
+        /// </summary>
+        private void button1_Click_2(object sender, EventArgs e)
+        {
+            Dictionary<string, string> pack = _mediator.GetCurrentLanguagePack();
+            if (MessageBox.Show(pack["MF_Warning_text_10"], pack["MF_Warning_text_10_titel"], MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+            {
+                dataSet1.Tables[0].Rows.Clear();
+                ShowEditRow(false);
+            }
+        }
+
+        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (bEditMode && e.RowIndex >= 0)
+            {
+                ShowEditRow(true);
+            }
+        }
+
+        /// <summary>
+        /// Checks a cell input against what a wire can hold. Empty cells pass: PC->CM checks
+        /// the required ones.
+        /// </summary>
+        private void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (!bValidation || !bEditMode || e.RowIndex < 0) return;
+
+            string fehler = PrüfeEingabe(dataGridView1.Columns[e.ColumnIndex].DataPropertyName, Convert.ToString(e.FormattedValue), e.RowIndex + 1);
+            if (fehler != null)
+            {
+                e.Cancel = true;
+                MessageBox.Show(fehler);
+            }
+        }
+
+        /// <summary>
+        /// The warning for a value of the column, or null when it fits. Texts are counted in
+        /// UTF-8 bytes as the machine stores them.
+        /// </summary>
+        private string PrüfeEingabe(string column, string value, int zeile)
+        {
+            Dictionary<string, string> pack = _mediator.GetCurrentLanguagePack();
+            if (value == "") return null;
+
+            switch (column)
+            {
+                case "sProjekt":
+                case "sQuelle":
+                case "sZiel":
+                case "sBezeichnung":
+                case "sQuelleLeitungsende":
+                case "sZielLeitungsende":
+                    int limit = column.EndsWith("Leitungsende") ? 16 : 24;
+                    return System.Text.Encoding.UTF8.GetByteCount(value) > limit ? pack["dg_Warning_text_7"] + " " + limit : null;
+                case "Stückzahl":
+                case "Teilmenge":
+                case "Bündel":
+                    ulong max = column == "Bündel" ? ushort.MaxValue : uint.MaxValue;
+                    bool ok = ulong.TryParse(value, System.Globalization.NumberStyles.None, null, out ulong zahl) && zahl <= max && (column != "Stückzahl" || zahl >= 1);
+                    return ok ? null : pack["dg_Warning_text_8"] + " " + max;
+                case "FeederSlot":
+                    return byte.TryParse(value, System.Globalization.NumberStyles.None, null, out byte slot) && slot <= 12 ? null : pack["dg_Warning_text_9"] + " 0 - 12";
+                case "Länge":
+                case "Geschwindigkeit":
+                    if (!decimal.TryParse(value.Replace(',', '.'), System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out decimal wert))
+                    {
+                        return pack["dg_Warning_text_11"];
+                    }
+                    decimal grenze = column == "Länge" ? uint.MaxValue / 1000m : 25.5m;
+                    return wert <= grenze ? null : pack["dg_Warning_text_10"] + " 0 - " + grenze;
+                case "Querschnitt":
+                case "Farbe":
+                    bool bekannt = column == "Querschnitt" ? _mediator.GetUnitIdMappings().ContainsKey(value) : _mediator.GetColorMappingsSetups().ContainsKey(value);
+                    return bekannt ? null : pack["MF_Error_text_3"] + zeile;
+            }
+            return null;
+        }
+
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!bValidation || e.ColumnIndex < 0) return;
+            string column = dataGridView1.Columns[e.ColumnIndex].DataPropertyName;
+            if (column == "FeederSlot" || column == "Querschnitt" || column == "Farbe")
+            {
+                CheckFeederviewer();
+            }
+        }
+
+        private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (dataGridView1.IsCurrentCellDirty)
+            {
+                dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
+
+        private void dataGridView1_FilterStringChanged(object sender, AdvancedDataGridView.FilterEventArgs e)
+        {
+            if (dataSet1.Tables.Count == 0) return;
+            dataSet1.Tables[0].DefaultView.RowFilter = e.FilterString;
+            CheckFeederviewer();
+        }
+
+        /// <summary>
+        /// Ignored in edit mode, where rows are moved in list order.
+        /// </summary>
+        private void dataGridView1_SortStringChanged(object sender, AdvancedDataGridView.SortEventArgs e)
+        {
+            if (bEditMode || dataSet1.Tables.Count == 0) return;
+            dataSet1.Tables[0].DefaultView.Sort = e.SortString;
+        }
+
+        private void dataGridView1_Sorted(object sender, EventArgs e)
+        {
+            CheckFeederviewer();
+        }
+
+        private void dataGridView1_CellValidated(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Wired to CellContentDoubleClick despite its name.
+        /// </summary>
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+        }
+
+        private void dataGridView1_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+        }
+
+        private void dataGridView1_ColumnSortModeChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+        }
+
+        private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+        }
+
+        private void dataGridView1_Validated(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
     }
 }

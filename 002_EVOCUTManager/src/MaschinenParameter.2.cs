@@ -1,7 +1,10 @@
 using EvoCutComIo;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace EVOCUTManager
@@ -235,6 +238,165 @@ namespace EVOCUTManager
             UpdateCheckBox("Text_textBox_L_Feeder_On", checkBox1_L_Feeder_On, checkBox2_L_Feeder_On);
         }
         /// <summary>
+        /// The 45 settings shown as a text box on both sides. Each name is the setup key and the
+        /// suffix of textBox_L_ / textBox_R_; the machine's key is "Text_textBox_L_" + name.
+        /// </summary>
+        private static readonly string[] textSettings =
+        {
+            "External_Communication", "Option", "Screensaver", "Volume", "Baudrate",
+            "Max_Temperature", "Length_Correction",
+            "Subset_Waiting_Time", "Bunch_Waiting_Time", "Timeout_Position", "Time_after_Cutting", "Time_after_Feeding", "Time_after_Change",
+            "Ramp", "Motor_Increments", "Way_Rotation", "max_Current_Feed", "max_Current_Cutting", "Max_Speed", "Min_Speed",
+            "Speed_Open", "Control_Speed", "Accuracy", "Load_Forwards",
+            "Feeder_Serial_Number", "Reference_Point", "Feeder_Speed", "Feeder_Control_Speed", "Feeder_Way_Rotation", "Feeder_Increments",
+            "Slot_1_Position", "Slot_2_Position", "Slot_3_Position", "Slot_4_Position", "Slot_5_Position", "Slot_6_Position",
+            "Slot_7_Position", "Slot_8_Position", "Slot_9_Position", "Slot_10_Position", "Slot_11_Position", "Slot_12_Position",
+            "Load_Backwards", "Close_Brake", "Reference_Cycles"
+        };
+
+        /// <summary>
+        /// The 8 on/off settings shown as the pair checkBox1_ (value "1") / checkBox2_ (any other
+        /// value). The setup key is "Is" + name, the machine's key "Text_textBox_L_" + name.
+        /// </summary>
+        private static readonly string[] checkSettings =
+        {
+            "Language", "Quickstart", "Delete_after_Process", "Automatic_Processing", "Additional_Information",
+            "0_Cut", "Start_after_Feeder_Change", "Feeder_On"
+        };
+
+        /// <summary>
+        /// The unit check boxes, two to a setting: control-name suffix, setup key and the machine's
+        /// key. Each box has its own setup key holding "1" or "0".
+        /// </summary>
+        private static readonly string[,] unitSettings =
+        {
+            { "Length_Correction_mm", "IsLength_Correction_mm", "Text_textBox2_L_Length_Correction" },
+            { "Length_Correction_pct", "IsLength_Correction_pct", "Text_textBox2_L_Length_Correction_pct" },
+            { "Unit_Length_m", "IsUnit_Length_m", "Text_textBox_L_Unit_Length" },
+            { "Unit_Length_inch", "IsUnit_Length_inch", "Text_textBox_L_Unit_Length_inch" },
+            { "Unit_Cross_Section_mm", "IsUnit_Cross_Section_mmxmm", "Text_textBox_L_Unit_Cross_Section" },
+            { "Unit_Cross_Section_awg", "IsUnit_Cross_Section_awg", "Text_textBox_L_Unit_Cross_Section_awg" }
+        };
+
+        /// <summary>
+        /// Finds a control of this form by name, searching the split container panels too.
+        /// </summary>
+        private T FindControl<T>(string name) where T : Control
+        {
+            return this.Controls.Find(name, true).FirstOrDefault() as T;
+        }
+
+        /// <summary>
+        /// Fills the right-hand side from the currently chosen stored setup, then recolours it. The
+        /// dictionary is the stored setup itself, so it is only read here.
+        /// </summary>
+        private void ReadSlectedMSSetup()
+        {
+            ShowMSSetup(_mediator.GetCurrentExtraMSSetups());
+        }
+
+        /// <summary>
+        /// Puts the values of a setup into the right-hand controls and recolours them. Every key
+        /// of the setup must be present, or the indexer throws.
+        /// </summary>
+        private void ShowMSSetup(Dictionary<string, string> ms)
+        {
+            foreach (string name in textSettings)
+            {
+                FindControl<TextBox>("textBox_R_" + name).Text = ms[name];
+            }
+
+            // Same rule as UpdateCheckBox: "1" checks the first box, "" or "-" neither, anything
+            // else the second.
+            foreach (string name in checkSettings)
+            {
+                string value = ms["Is" + name];
+                bool known = value != "" && value != "-";
+                FindControl<CheckBox>("checkBox1_R_" + name).Checked = known && value == "1";
+                FindControl<CheckBox>("checkBox2_R_" + name).Checked = known && value != "1";
+            }
+
+            for (int i = 0; i < unitSettings.GetLength(0); i++)
+            {
+                FindControl<CheckBox>("checkBox_R_" + unitSettings[i, 0]).Checked = ms[unitSettings[i, 1]] == "1";
+            }
+
+            CompareValuesAndSetBackground();
+        }
+
+        /// <summary>
+        /// Colours every right-hand control against its left-hand counterpart: red where they
+        /// differ, neutral gray where the machine's value is unknown ("", "-" or no box checked),
+        /// and white (editable) or gray (view) where they match.
+        /// </summary>
+        private void CompareValuesAndSetBackground()
+        {
+            foreach (string name in textSettings)
+            {
+                TextBox textBoxR = FindControl<TextBox>("textBox_R_" + name);
+                TextBox textBoxL = FindControl<TextBox>("textBox_L_" + name);
+                SetControlBackground(textBoxR, SameValue(textBoxR.Text, textBoxL.Text), textBoxL.Text == "" || textBoxL.Text == "-");
+            }
+
+            foreach (string name in checkSettings)
+            {
+                ComparePair("checkBox1_R_" + name, "checkBox2_R_" + name, "checkBox1_L_" + name, "checkBox2_L_" + name);
+            }
+
+            for (int i = 0; i < unitSettings.GetLength(0); i += 2)
+            {
+                ComparePair("checkBox_R_" + unitSettings[i, 0], "checkBox_R_" + unitSettings[i + 1, 0],
+                    "checkBox_L_" + unitSettings[i, 0], "checkBox_L_" + unitSettings[i + 1, 0]);
+            }
+        }
+
+        /// <summary>
+        /// Colours both right-hand boxes of a pair by their Checked state against the left-hand
+        /// pair. The machine's value is unknown when neither left box is checked.
+        /// </summary>
+        private void ComparePair(string nameR1, string nameR2, string nameL1, string nameL2)
+        {
+            CheckBox checkBoxR1 = FindControl<CheckBox>(nameR1);
+            CheckBox checkBoxR2 = FindControl<CheckBox>(nameR2);
+            CheckBox checkBoxL1 = FindControl<CheckBox>(nameL1);
+            CheckBox checkBoxL2 = FindControl<CheckBox>(nameL2);
+            bool unknown = !checkBoxL1.Checked && !checkBoxL2.Checked;
+            SetControlBackground(checkBoxR1, checkBoxR1.Checked == checkBoxL1.Checked, unknown);
+            SetControlBackground(checkBoxR2, checkBoxR2.Checked == checkBoxL2.Checked, unknown);
+        }
+
+        /// <summary>
+        /// Numbers are compared by value with ',' read as '.', because the left side is formatted
+        /// in the ShowLanguage culture; anything else is compared as text.
+        /// </summary>
+        private static bool SameValue(string valueR, string valueL)
+        {
+            string r = valueR.Replace(',', '.');
+            string l = valueL.Replace(',', '.');
+            if (double.TryParse(r, NumberStyles.Float, CultureInfo.InvariantCulture, out double numberR) &&
+                double.TryParse(l, NumberStyles.Float, CultureInfo.InvariantCulture, out double numberL))
+            {
+                return numberR == numberL;
+            }
+            return r == l;
+        }
+
+        /// <summary>
+        /// The form's SetBackgroundColor is empty, so the colour is set on the control directly.
+        /// </summary>
+        private void SetControlBackground(Control control, bool equal, bool unknown)
+        {
+            if (!equal)
+            {
+                control.BackColor = unknown ? Color.FromArgb(240, 240, 240) : Color.Red;
+            }
+            else
+            {
+                control.BackColor = _mediator.Data.MSsetupisSystemEditable ? Color.White : Color.FromArgb(240, 240, 240);
+            }
+        }
+
+        /// <summary>
         /// Applies a language pack to the form title and every mapped control. Every key in the
         /// mapping must be present in the pack, since the indexer throws KeyNotFoundException on a
         /// missing key and stops the update halfway.
@@ -438,8 +600,12 @@ namespace EVOCUTManager
 
             // The selected set is handed to the mediator first; SendParameter below takes no
             // dictionary, so this call has to precede it or the machine would receive whatever set
-            // was staged before.
-            _mediator.ECSetupupload(selectedSetupDict);
+            // was staged before. A value it cannot convert stops here with the same warning.
+            if (!_mediator.ECSetupupload(selectedSetupDict))
+            {
+                MessageBox.Show(_mediator.GetCurrentLanguagePack()["MP_Warning_text_1"]);
+                return;
+            }
 
             //upload to ec
             EvoCutComIo.SerialInterface Machine = _mediator.GetSerialInterface();
