@@ -31,7 +31,13 @@ namespace EvoCutComIo
         public string Flash_sLabel_HexFileName = "Filename:";
         public string Flash_sbutton_start = "Start";
 
-        public bool SetProgrammiermodus() { throw new NotImplementedException(); }
+        /// <summary>
+        /// Code 11, one try, reply code 11 without data; the machine then offers its boot port.
+        /// </summary>
+        public bool SetProgrammiermodus()
+        {
+            return Transaktion("SetProgrammiermodus", 11, Befehl(11), 1, 0) != null;
+        }
 
         /// <summary>
         /// One registry scan, no waiting: the PortName of the first USB device whose FriendlyName
@@ -91,7 +97,13 @@ namespace EvoCutComIo
             }
         }
 
-        public bool OpenComPortDlg_MC16C(bool bGroupBox1Visible, int iBaudRate, string sParameterInfo) { throw new NotImplementedException(); }
+        /// <summary>
+        /// As OpenComPortDlg, but opens with RTS and DTR low (Open_MC16C).
+        /// </summary>
+        public bool OpenComPortDlg_MC16C(bool bGroupBox1Visible, int iBaudRate, string sParameterInfo)
+        {
+            return ShowOpenComPortDlg(bGroupBox1Visible, iBaudRate, sParameterInfo, true);
+        }
 
         /// <summary>
         /// Runs the flash tool (erase, program, verify) on sPort with sHexFile. Success: exit code

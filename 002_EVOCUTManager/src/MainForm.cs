@@ -1101,7 +1101,8 @@ namespace EVOCUTManager
         }
 
         /// <summary>
-        /// Entering edit mode drops filter and sort, so the grid shows the list in its order.
+        /// Entering edit mode drops filter and sort, so the grid shows the list in its order, and
+        /// shows the row buttons (New entry also for an empty list).
         /// </summary>
         private void button_EditMode_Click(object sender, EventArgs e)
         {
@@ -1111,6 +1112,7 @@ namespace EVOCUTManager
                 dataSet1.Tables[0].DefaultView.Sort = "";
             }
             SetEditMode(!bEditMode);
+            if (bEditMode) ShowEditRow(dataGridView1.SelectedRows.Count == 1);
         }
 
         private static string Zelle(DataRow row, string column)
@@ -1342,11 +1344,15 @@ namespace EVOCUTManager
         }
 
         /// <summary>
-        /// Ignored in edit mode, where rows are moved in list order.
+        /// Refused in edit mode, where rows are moved in list order.
         /// </summary>
         private void dataGridView1_SortStringChanged(object sender, AdvancedDataGridView.SortEventArgs e)
         {
-            if (bEditMode || dataSet1.Tables.Count == 0) return;
+            if (bEditMode || dataSet1.Tables.Count == 0)
+            {
+                e.Cancel = true;
+                return;
+            }
             dataSet1.Tables[0].DefaultView.Sort = e.SortString;
         }
 

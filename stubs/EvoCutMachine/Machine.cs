@@ -13,6 +13,7 @@ namespace EvoCutMachine
     /// mono EvoCutMachine.exe PTY PORT: serves the machine on PTY and registers PORT, the other end
     /// of the pair that the program opens, as USB device VID 045B PID 5300 under MONO_REGISTRY_PATH,
     /// as the driver would. Ends, removing that entry, when the pty closes (the device is unplugged).
+    /// Options after them (--m16c, --image FILE): Boot.cs.
     /// </summary>
     public partial class Machine
     {
@@ -40,8 +41,8 @@ namespace EvoCutMachine
         {
             Machine machine = new Machine();
             string sKey = Register("VID_045B&PID_5300", "USB Serial Device", args[1]);
-            try { machine.Run(args[0]); }
-            finally { Unregister(sKey); }
+            try { machine.Optionen(args); machine.Run(args[0]); }
+            finally { machine.Ende(); Unregister(sKey); }
             return 0;
         }
 
@@ -93,6 +94,7 @@ namespace EvoCutMachine
             }
             iNächsteLeitung = 0;
             iRestStück = 0;
+            BootEnde();
 
             switch (code)
             {

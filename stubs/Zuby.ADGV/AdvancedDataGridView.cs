@@ -80,9 +80,13 @@ namespace Zuby.ADGV
             if (e.Button == MouseButtons.Left)
             {
                 string name = ColumnName(e.ColumnIndex);
-                sortAscending = !(name == sortColumn && sortAscending);
+                bool ascending = !(name == sortColumn && sortAscending);
+                SortEventArgs args = new SortEventArgs { SortString = "[" + name + "] " + (ascending ? "ASC" : "DESC") };
+                SortStringChanged?.Invoke(this, args);
+                // A refused sort leaves the order the next click starts from.
+                if (args.Cancel) return;
                 sortColumn = name;
-                SortStringChanged?.Invoke(this, new SortEventArgs { SortString = "[" + name + "] " + (sortAscending ? "ASC" : "DESC") });
+                sortAscending = ascending;
             }
             else if (e.Button == MouseButtons.Right)
             {

@@ -61,6 +61,173 @@ namespace EVOCUTManager.Tests
             Assert.False(new ReadS19().Read(file, false));
         }
 
+        [Fact]
+        public void FlashDlgSwitchesTheMachineToProgrammingModeAndWritesTheFileThroughItsBootPort()
+        {
+            string image = Path.Combine(dir, "image.srec");
+            string file = Write("firmware.srec",
+                Rec(0, 0, 0x48, 0x44, 0x52),
+                Rec(3, 0x00000000, Bytes(16, 1)),
+                Rec(3, 0x00000410, Bytes(16, 2)),
+                Rec(3, 0x00002000, Bytes(16, 3)),
+                Rec(3, 0x00003000, Bytes(16, 4)),
+                Rec(7, 0));
+
+            using (var machine = new MachineStandIn(true, "--image " + image))
+            using (var answerer = new DialogAnswerer(null, f => ChoosePort(f, machine.PortName)))
+            using (var dlg = new FlashDlg(true, "0", "", "", true, true, "", "", true))
+            {
+                RichTextBox log = Field<RichTextBox>(dlg, "richTextBox1");
+                dlg.Show();
+                Pump(() => log.Text.Contains("COMDLL Version"), 10);
+                Field<TextBox>(dlg, "textBox1").Text = file;
+                Call(dlg, "button_OpenPort_Click");
+                Assert.True(log.Text.Contains("Device - Serial Number"), log.Text);
+
+                Call(dlg, "button_Start_Click");
+                Pump(() => answerer.Texts.Contains("Reboot Device") || log.Text.Contains("Error"), 60);
+                Assert.True(log.Text.Contains("Programming OK"), log.Text);
+                Pump(() => File.Exists(image), 10);
+            }
+
+            // The last two records (data at 0x3000 and S7) are left out; blocks of 1024 bytes.
+            var expected = new ReadS19();
+            Assert.True(expected.Read(file, true));
+            AssertImage(expected.TableDataBytes, image, 3 * 1024);
+        }
+
+        [Fact]
+        public void FlashDlgWritesTheM16CPagesOfTheFileIntoTheDeviceInBootMode()
+        {
+            string image = Path.Combine(dir, "image.mot");
+            string file = Write("firmware.mot",
+                Rec(2, 0x0A0000, Bytes(16, 1)),
+                Rec(2, 0x0FA010, Bytes(8, 2)),
+                Rec(2, 0x0FC000, Bytes(4, 3)),
+                Rec(2, 0x0FFFDC, Bytes(36, 4)),
+                Rec(8, 0));
+
+            using (var machine = new MachineStandIn(true, "--m16c --image " + image))
+            using (var answerer = new DialogAnswerer())
+            using (var dlg = new FlashDlg())
+            {
+                RichTextBox log = Field<RichTextBox>(dlg, "richTextBox1");
+                dlg.Show();
+                Pump(() => log.Text.Contains("COMDLL Version") && machine.Log.Contains("USB Serial Port on "), 10);
+                string port = machine.Log.Split('\n').First(l => l.StartsWith("USB Serial Port on ")).Substring(19).Trim();
+                answerer.OnForm = f => ChoosePort(f, port);
+                Field<ComboBox>(dlg, "comboBox1").SelectedIndex = 1;
+                Field<TextBox>(dlg, "textBox1").Text = file;
+                Call(dlg, "button_OpenPort_Click");
+                Assert.True(log.Text.Contains("Open ComPort OK"), log.Text);
+
+                Call(dlg, "button_Start_Click");
+                Pump(() => answerer.Texts.Contains("Reboot Device") || log.Text.Contains("Error"), 60);
+                Assert.True(answerer.Texts.Contains("Reboot Device"), log.Text);
+                Pump(() => File.Exists(image), 10);
+            }
+
+            // Pages of 256 bytes at 0xA0000, 0xFA000 and 0xFFF00; 0xFC000 is in no table.
+            var expected = new ReadS19();
+            Assert.True(expected.Read(file, false));
+            expected.TableDataBytes.Remove(0x0FC000L);
+            expected.TableDataBytes.Remove(0x0FC001L);
+            expected.TableDataBytes.Remove(0x0FC002L);
+            expected.TableDataBytes.Remove(0x0FC003L);
+            AssertImage(expected.TableDataBytes, image, 3 * 256);
+        }
+
+        [Fact]
+        public void UpdateSwitchesTheMachineToProgrammingModeAndFlashesWithTheFlashTool_AFileThatIsNoSRecordFails()
+        {
+            string tool = Path.Combine(dir, "tools", "rfp-cli");
+            Directory.CreateDirectory(Path.GetDirectoryName(tool));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/rfp-cli/rfp-cli"), tool);
+            Process.Start("chmod", "+x " + tool).WaitForExit();
+            string firmware = Write("firmware.srec", Rec(3, 0x00000000, Bytes(16, 1)), Rec(7, 0));
+            var serialInterface = new SerialInterface { Flash_sFlashTool = tool };
+
+            using (var machine = new MachineStandIn())
+            using (var answerer = new DialogAnswerer())
+            {
+                // When the dialog shows the boot port, the file is chosen and Start clicked.
+                answerer.OnForm = f =>
+                {
+                    File.AppendAllText("/tmp/flashdbg.txt", "onform " + f + "\n");
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (o, e) =>
+                    {
+                        if (!timer.Enabled || !Field<Label>(f, "label_Connected").Text.StartsWith(serialInterface.Flash_sConnected)) return;
+                        timer.Stop();
+                        File.AppendAllText("/tmp/flashdbg.txt", "click " + Environment.StackTrace + "\n");
+                        Field<TextBox>(f, "textBox_HexFileName").Text = firmware;
+                        Field<Button>(f, "button_start").PerformClick();
+                    };
+                    timer.Start();
+                };
+                Assert.True(serialInterface.OpenComPort(machine.PortName, 38400), serialInterface.sMessage);
+
+                Assert.True(serialInterface.ShowUpdateDlg());
+                Assert.Equal(new[] { serialInterface.Flash_ssMessageFlashOK }, answerer.Texts);
+                Assert.Equal("Operation successful", serialInterface.sMessage);
+
+                string port = serialInterface.GetFlashToolUsbPort();
+                Assert.False(serialInterface.FlashEC(Write("notes.srec", "Firmware 1.2"), tool, port));
+                Assert.Contains("no S-record", serialInterface.sMessage);
+                serialInterface.CloseComPort();
+            }
+        }
+
+        /// <summary>
+        /// The port dialog: choose sPort and open.
+        /// </summary>
+        static void ChoosePort(Form f, string sPort)
+        {
+            if (!(f is OpenComPortDlg)) return;
+            ComboBox ports = Field<ComboBox>(f, "comboBoxActiveComPorts_SM");
+            ports.SelectedIndex = ports.Items.IndexOf(sPort);
+            Call(f, "button_open_Click");
+        }
+
+        /// <summary>
+        /// The image the stand-in wrote holds every expected byte, FF elsewhere, iCount bytes in all.
+        /// </summary>
+        static void AssertImage(Hashtable expected, string image, int iCount)
+        {
+            var written = new ReadS19();
+            Assert.True(written.Read(image, false), written.sMessage);
+            foreach (DictionaryEntry entry in expected)
+                Assert.Equal(entry.Value, written.TableDataBytes[entry.Key]);
+            foreach (DictionaryEntry entry in written.TableDataBytes)
+                if (!expected.ContainsKey(entry.Key)) Assert.Equal("FF", entry.Value);
+            Assert.Equal(iCount, written.TableDataBytes.Count);
+        }
+
+        static byte[] Bytes(int n, int iSeed)
+        {
+            return Enumerable.Range(0, n).Select(i => (byte)(i * 7 + iSeed * 31)).ToArray();
+        }
+
+        static T Field<T>(object o, string sName)
+        {
+            return (T)o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string sName)
+        {
+            o.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        static void Pump(Func<bool> bDone, int iSeconds)
+        {
+            DateTime ende = DateTime.Now.AddSeconds(iSeconds);
+            while (!bDone() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+
         /// <summary>
         /// One S-record: type, count, address (2, 3 or 4 bytes by type), data, checksum.
         /// </summary>

@@ -25,7 +25,8 @@ namespace EVOCUTManager.Tests
         readonly Process socat, machine;
         readonly StringBuilder log = new StringBuilder();
 
-        public MachineStandIn(bool bMaschine = true)
+        /// <param name="sOptionen">Options of the stand-in: --m16c, --image FILE (stubs/EvoCutMachine/Boot.cs).</param>
+        public MachineStandIn(bool bMaschine = true, string sOptionen = "")
         {
             if (Registry == null) throw new InvalidOperationException("MONO_REGISTRY_PATH is not set: run the tests with the project's runsettings (dotnet test).");
             dir = Path.Combine(Path.GetTempPath(), "evocut-" + Guid.NewGuid().ToString("N").Substring(0, 12));
@@ -36,7 +37,7 @@ namespace EVOCUTManager.Tests
             WaitFor(() => File.Exists(PortName) && File.Exists(sMachinePort), "socat");
             if (!bMaschine) return;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvoCutMachine.exe");
-            machine = Start("mono", "\"" + exe + "\" " + sMachinePort + " " + PortName);
+            machine = Start("mono", "\"" + exe + "\" " + sMachinePort + " " + PortName + " " + sOptionen);
             WaitFor(() => Directory.Exists(Registry) && Directory.EnumerateFiles(Registry, "values.xml", SearchOption.AllDirectories)
                 .Any(f => File.ReadAllText(f).Contains(">" + PortName + "<")), "the stand-in's registration");
         }
