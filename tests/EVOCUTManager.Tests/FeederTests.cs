@@ -19,14 +19,22 @@ namespace EVOCUTManager.Tests
     {
         static T C<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
-        /// <summary>Answers a Mono file dialog (an OnForm of DialogAnswerer) with the given path.</summary>
+        const BindingFlags Privat = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// Answers a Mono file dialog (an OnForm of DialogAnswerer) with the given path. Its view
+        /// goes to the file's folder first (a last folder that no longer exists stops it), and a
+        /// save asks nothing: a box shown from inside the answerer's tick would not be answered.
+        /// </summary>
         static void AnswerFileDialog(Form f, string path)
         {
-            if (f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) is FileDialog d)
-            {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).PerformClick();
-            }
+            const BindingFlags privat = BindingFlags.NonPublic | BindingFlags.Instance;
+            if (!(f.GetType().GetField("owner", privat)?.GetValue(f) is FileDialog d)) return;
+            if (d is SaveFileDialog s) s.OverwritePrompt = false;
+            object view = typeof(FileDialog).GetField("mwfFileView", privat).GetValue(d);
+            view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", privat).GetValue(d)).Text = Path.GetFileName(path);
+            ((Button)typeof(FileDialog).GetField("openSaveButton", privat).GetValue(d)).PerformClick();
         }
 
         /// <summary>

@@ -150,20 +150,14 @@ namespace EVOCUTManager.Tests
             using (var machine = new MachineStandIn())
             using (var answerer = new DialogAnswerer())
             {
-                // When the dialog shows the boot port, the file is chosen and Start clicked.
+                // Once the dialog shows the boot port, the file is chosen and Start clicked.
+                bool bStarted = false;
                 answerer.OnForm = f =>
                 {
-                    File.AppendAllText("/tmp/flashdbg.txt", "onform " + f + "\n");
-                    var timer = new Timer { Interval = 100 };
-                    timer.Tick += (o, e) =>
-                    {
-                        if (!timer.Enabled || !Field<Label>(f, "label_Connected").Text.StartsWith(serialInterface.Flash_sConnected)) return;
-                        timer.Stop();
-                        File.AppendAllText("/tmp/flashdbg.txt", "click " + Environment.StackTrace + "\n");
-                        Field<TextBox>(f, "textBox_HexFileName").Text = firmware;
-                        Field<Button>(f, "button_start").PerformClick();
-                    };
-                    timer.Start();
+                    if (bStarted || !Field<Label>(f, "label_Connected").Text.StartsWith(serialInterface.Flash_sConnected)) return;
+                    bStarted = true;
+                    Field<TextBox>(f, "textBox_HexFileName").Text = firmware;
+                    Field<Button>(f, "button_start").PerformClick();
                 };
                 Assert.True(serialInterface.OpenComPort(machine.PortName, 38400), serialInterface.sMessage);
 
@@ -179,12 +173,13 @@ namespace EVOCUTManager.Tests
         }
 
         /// <summary>
-        /// The port dialog: choose sPort and open.
+        /// The port dialog, once it lists sPort: choose it and open.
         /// </summary>
         static void ChoosePort(Form f, string sPort)
         {
             if (!(f is OpenComPortDlg)) return;
             ComboBox ports = Field<ComboBox>(f, "comboBoxActiveComPorts_SM");
+            if (!ports.Items.Contains(sPort)) return;
             ports.SelectedIndex = ports.Items.IndexOf(sPort);
             Call(f, "button_open_Click");
         }
