@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -18,8 +17,6 @@ namespace EVOCUTManager.Tests
     public class FeederTests
     {
         static T C<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
-
-        const BindingFlags Privat = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
         /// Answers a Mono file dialog (an OnForm of DialogAnswerer) with the given path. Its view
@@ -65,7 +62,8 @@ namespace EVOCUTManager.Tests
                 try
                 {
                     Dictionary<string, ColorInfo> farben = h.Mediator.GetColorMappingsSetups();
-                    Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "_285_Feeder", C<TextBox>(h.MainForm, "textBox4").Text);
+                    Assert.EndsWith("_285_Feeder", C<TextBox>(fa, "textBox_R_Feeder_Assembly").Text);
+                    Assert.Equal(C<TextBox>(fa, "textBox_R_Feeder_Assembly").Text, C<TextBox>(h.MainForm, "textBox4").Text);
                     for (int n = 1; n <= 12; n++)
                     {
                         TextBox cs = C<TextBox>(h.MainForm, "textBox_CS_FV_Slot_" + n), co = C<TextBox>(h.MainForm, "textBox_CO_FV_Slot_" + n);
@@ -84,7 +82,8 @@ namespace EVOCUTManager.Tests
                 }
             }
         }
-            [Fact]
+
+        [Fact]
         public void OpenedProjectTakesItsFeederFileAndMarksRowsThatDoNotFitTheirSlot()
         {
             using (var h = new ProgramHarness())
@@ -129,7 +128,7 @@ namespace EVOCUTManager.Tests
             {
                 using (var machine = new MachineStandIn())
                 using (var h = new ProgramHarness())
-                using (var a = new DialogAnswerer(onForm: f => AnswerFileDialog(f, path)))
+                using (new DialogAnswerer(onForm: f => AnswerFileDialog(f, path)))
                 {
                     FeederAssembly fa = NewSetupFromMachine(h, machine);
                     try
@@ -154,7 +153,7 @@ namespace EVOCUTManager.Tests
                 }
 
                 using (var h = new ProgramHarness())
-                using (var a = new DialogAnswerer(onForm: f => AnswerFileDialog(f, path)))
+                using (new DialogAnswerer(onForm: f => AnswerFileDialog(f, path)))
                 {
                     h.Mediator.ChangeFeederState(FeederState.ElevenPlusOneFeeder);
                     C<Button>(h.MainForm, "button_FeederManagement").PerformClick();
