@@ -88,6 +88,7 @@ namespace EVOCUTManager.Tests
                 Pump(() => answerer.Texts.Contains("Reboot Device") || log.Text.Contains("Error"), 60);
                 Assert.True(log.Text.Contains("Programming OK"), log.Text);
                 Pump(() => File.Exists(image), 10);
+                Assert.True(File.Exists(image), machine.Log);
             }
 
             // The last two records (data at 0x3000 and S7) are left out; blocks of 1024 bytes.
@@ -125,6 +126,7 @@ namespace EVOCUTManager.Tests
                 Pump(() => answerer.Texts.Contains("Reboot Device") || log.Text.Contains("Error"), 60);
                 Assert.True(answerer.Texts.Contains("Reboot Device"), log.Text);
                 Pump(() => File.Exists(image), 10);
+                Assert.True(File.Exists(image), machine.Log);
             }
 
             // Pages of 256 bytes at 0xA0000, 0xFA000 and 0xFFF00; 0xFC000 is in no table.

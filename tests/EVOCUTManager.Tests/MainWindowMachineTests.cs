@@ -45,9 +45,10 @@ namespace EVOCUTManager.Tests
         }
 
         /// <summary>
-        /// A new list with one row per entry: length, pieces, project; the other cells fixed.
+        /// A new list with one row per entry: length, pieces, cross-section and colour code,
+        /// project; the other cells fixed.
         /// </summary>
-        static DataTable Liste(ProgramHarness h, params (string Länge, string Stückzahl, string Projekt)[] zeilen)
+        static DataTable Liste(ProgramHarness h, params (string Länge, string Stückzahl, int Querschnitt, int Farbe, string Projekt)[] zeilen)
         {
             Dictionary<string, string> pack = h.Mediator.GetCurrentLanguagePack();
             h.MainForm.CreatEmptydatagrid();
@@ -59,15 +60,15 @@ namespace EVOCUTManager.Tests
                 row["Länge"] = zeilen[i].Länge;
                 row["Stückzahl"] = zeilen[i].Stückzahl;
                 row["Teilmenge"] = "0";
-                row["Querschnitt"] = pack["Querschnitt_" + (6 + i)];
-                row["Farbe"] = pack["Farbe_" + (2 + i)];
+                row["Querschnitt"] = pack["Querschnitt_" + zeilen[i].Querschnitt];
+                row["Farbe"] = pack["Farbe_" + zeilen[i].Farbe];
                 row["Geschwindigkeit"] = "6.5";
                 row["FeederSlot"] = "0";
                 row["sQuelle"] = "X" + i;
                 row["sQuelleLeitungsende"] = "A";
                 row["sZiel"] = "Y" + i;
                 row["sZielLeitungsende"] = "";
-                row["Bündel"] = i.ToString();
+                row["Bündel"] = "3";
                 row["sBezeichnung"] = "Leitung " + i;
                 row["sProjekt"] = zeilen[i].Projekt;
                 table.Rows.Add(row);
@@ -113,7 +114,7 @@ namespace EVOCUTManager.Tests
             using (DialogAnswerer boxes = new DialogAnswerer(onForm: PortDialog(machine.PortName)))
             {
                 Klick(h, "button_Verbinden");
-                List<string> gesendet = Zeilen(Liste(h, ("1500", "10", "Prüfung"), ("20", "1", "P2"), ("0", "3", "")));
+                List<string> gesendet = Zeilen(Liste(h, ("1500", "10", 6, 2, "Prüfung"), ("20", "1", 7, 3, "P2"), ("0", "3", 0, 18, "")));
 
                 Klick(h, "button_Pc2Ec");
                 Klick(h, "button_Ec2Pc");
@@ -131,7 +132,9 @@ namespace EVOCUTManager.Tests
             using (DialogAnswerer boxes = new DialogAnswerer(onForm: PortDialog(machine.PortName)))
             {
                 Klick(h, "button_Verbinden");
-                Liste(h, ("100", "2", "P1"), ("200", "1", "P1"));
+                // Equal cross-section and colour: PlayDlg's hint between differing wires hides and
+                // shows the dialog, which under Mono raises its Shown (the production) again.
+                Liste(h, ("100", "2", 6, 2, "P1"), ("200", "1", 6, 2, "P1"));
 
                 Klick(h, "button_Start");
 
@@ -147,7 +150,7 @@ namespace EVOCUTManager.Tests
             using (DialogAnswerer boxes = new DialogAnswerer(onForm: PortDialog(machine.PortName)))
             {
                 Klick(h, "button_Verbinden");
-                Liste(h, ("100", "2", "P1"), ("200", "0", "P1"));
+                Liste(h, ("100", "2", 6, 2, "P1"), ("200", "0", 6, 2, "P1"));
 
                 Klick(h, "button_Start");
 
@@ -225,7 +228,7 @@ namespace EVOCUTManager.Tests
         {
             using (ProgramHarness h = new ProgramHarness())
             {
-                List<string> exportiert = Zeilen(Liste(h, ("1500", "10", "Prüfung"), ("20", "1", "P2"), ("0", "3", "")));
+                List<string> exportiert = Zeilen(Liste(h, ("1500", "10", 6, 2, "Prüfung"), ("20", "1", 7, 3, "P2"), ("0", "3", 0, 18, "")));
 
                 UsbDialog(h, false, h.Folder);
                 UsbDialog(h, true, Path.Combine(h.Folder, "EVODATA"));
