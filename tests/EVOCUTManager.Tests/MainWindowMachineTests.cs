@@ -233,7 +233,10 @@ namespace EVOCUTManager.Tests
                 UsbDialog(h, false, h.Folder);
                 UsbDialog(h, true, Path.Combine(h.Folder, "EVODATA"));
 
-                Assert.Equal(exportiert.OrderBy(z => z.Substring(4)), Zeilen(dgView.dataSet.Tables[0]).OrderBy(z => z.Substring(4)));
+                // One file per project, read in folder order and numbered anew: compare without
+                // the numbers.
+                Assert.Equal(exportiert.Select(z => z.Substring(4)).OrderBy(z => z), Zeilen(dgView.dataSet.Tables[0]).Select(z => z.Substring(4)).OrderBy(z => z));
+                Assert.Equal(new[] { "0001", "0002", "0003" }, Zeilen(dgView.dataSet.Tables[0]).Select(z => z.Substring(0, 4)));
             }
         }
     }
