@@ -33,6 +33,7 @@ namespace EvoCutComIo
         public bool bError = false;
         public string sMessage = "";
         bool bCancel = false;
+        bool bShown = false;
         public string sProjektName = "";
 
         public string CancelTxt = "Cancel production of the cables?";
@@ -67,6 +68,9 @@ namespace EvoCutComIo
         /// </summary>
         private void PlayDlg_Shown(object sender, EventArgs e)
         {
+            // Mono raises Shown again when DoLine shows the hidden dialog once more.
+            if (bShown) return;
+            bShown = true;
             label_ProjectProgress.Text = LabelProjectProgress;
             label_JobProgress.Text = LabelJobProgress;
             label_Project.Text = sProjektName;

@@ -104,8 +104,10 @@ namespace EVOCUTManager.Tests
                 si.comPort.Open(machine.PortName);
                 si.MakeDummyLeitungenDaten(2);
                 si.Leitungen[0].Stückzahl = 2;
+                si.Leitungen[1].FeederSlot = 0;
+                si.Leitungen[1].Farbe = 3;
                 Assert.True(si.PlayList(""), si.sMessage);
-                Assert.Equal(new[] { "Cable production successful." }, boxes.Texts);
+                Assert.Equal(new[] { "The line parameters have changed. Please check. ( 1  <-> 2 )", "Cable production successful." }, boxes.Texts);
                 Assert.True(si.sendMessageReceived);
             }
             // Wire 1: one piece (2,1,0), then the last (2,2,0); wire 2: its only piece (2,2,0).
