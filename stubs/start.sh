@@ -15,6 +15,9 @@ gcc -shared -fPIC -o ptyline.so "$top/stubs/ptyline/ptyline.c" -ldl
 export LD_PRELOAD="$run/ptyline.so" MONO_REGISTRY_PATH="$run/registry" MONO_IOMAP=all
 # USB entries left by a run that did not end cleanly
 rm -rf "$MONO_REGISTRY_PATH/LocalMachine/system/currentcontrolset/enum/usb"
+# A new setup points the flash tool at the stand-ins (stubs/rfp-cli): the installer is there, the
+# tool comes only through it.
+[ -e Setup/UserSetup.xml ] || { mkdir -p Setup; echo "<Setup><Configuration><Flash_sFlashTool>$run/tools/rfp-cli</Flash_sFlashTool><Flash_sFlashToolInstaller>$top/stubs/rfp-cli/install</Flash_sFlashToolInstaller></Configuration></Setup>" > Setup/UserSetup.xml; }
 
 socat pty,raw,echo=0,link="$run/ttyEvoCut" pty,raw,echo=0,link="$run/ttyEvoCut.machine" &
 socat_pid=$!

@@ -116,11 +116,7 @@ namespace EVOCUTManager
         /// </summary>
         private void button_Ec2Pc_Click(object sender, EventArgs e)
         {
-            if (DataGridViewRowCount > 0)
-            {
-                string key = dataSet1.Tables[0].DefaultView.RowFilter == "" ? "MF_Warning_text_2" : "MF_Warning_text_3";
-                if (MessageBox.Show(_mediator.GetCurrentLanguagePack()[key], _mediator.GetCurrentLanguagePack()[key + "_titel"], MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) return;
-            }
+            if (!DatenÜberschreibenBestätigt()) return;
 
             CreatEmptydatagrid();
             _mediator.GetLeitungenEC2PC();

@@ -81,8 +81,8 @@ namespace EvoCutMachine
             cfmakeraw(termios);
             tcsetattr(fd, 0, termios);
             string sPortName = Marshal.PtrToStringAnsi(ptsname(fd));
-            Console.Error.WriteLine(sName + " on " + sPortName);
             sKey = Machine.Register(sVidPid, sName, sPortName);
+            Console.Error.WriteLine(sName + " on " + sPortName);
             thread = new Thread(() => { try { Serve(); } catch (EndOfStreamException) { } }) { IsBackground = true };
             thread.Start();
         }

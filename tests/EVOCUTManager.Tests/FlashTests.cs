@@ -17,6 +17,8 @@ namespace EVOCUTManager.Tests
     public class FlashTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "evocut-flash-" + Guid.NewGuid().ToString("N").Substring(0, 12));
+        // After this a dialog still open waits for nothing: it is closed, so a fault fails the test.
+        readonly DateTime deadline = DateTime.Now.AddSeconds(90);
 
         public FlashTests()
         {
@@ -132,10 +134,7 @@ namespace EVOCUTManager.Tests
             // Pages of 256 bytes at 0xA0000, 0xFA000 and 0xFFF00; 0xFC000 is in no table.
             var expected = new ReadS19();
             Assert.True(expected.Read(file, false));
-            expected.TableDataBytes.Remove(0x0FC000L);
-            expected.TableDataBytes.Remove(0x0FC001L);
-            expected.TableDataBytes.Remove(0x0FC002L);
-            expected.TableDataBytes.Remove(0x0FC003L);
+            for (long a = 0x0FC000; a < 0x0FC004; a++) expected.TableDataBytes.Remove(a);
             AssertImage(expected.TableDataBytes, image, 3 * 256);
         }
 
@@ -156,10 +155,13 @@ namespace EVOCUTManager.Tests
                 bool bStarted = false;
                 answerer.OnForm = f =>
                 {
+                    if (DateTime.Now > deadline) f.Close();
                     if (bStarted || !Field<Label>(f, "label_Connected").Text.StartsWith(serialInterface.Flash_sConnected)) return;
                     bStarted = true;
                     Field<TextBox>(f, "textBox_HexFileName").Text = firmware;
-                    Field<Button>(f, "button_start").PerformClick();
+                    // Clicked from the message loop: the answerer's timer must tick in the boxes
+                    // that follow.
+                    f.BeginInvoke(new Action(() => Field<Button>(f, "button_start").PerformClick()));
                 };
                 Assert.True(serialInterface.OpenComPort(machine.PortName, 38400), serialInterface.sMessage);
 
@@ -177,9 +179,10 @@ namespace EVOCUTManager.Tests
         /// <summary>
         /// The port dialog, once it lists sPort: choose it and open.
         /// </summary>
-        static void ChoosePort(Form f, string sPort)
+        void ChoosePort(Form f, string sPort)
         {
             if (!(f is OpenComPortDlg)) return;
+            if (DateTime.Now > deadline) f.Close();
             ComboBox ports = Field<ComboBox>(f, "comboBoxActiveComPorts_SM");
             if (!ports.Items.Contains(sPort)) return;
             ports.SelectedIndex = ports.Items.IndexOf(sPort);
