@@ -146,17 +146,22 @@ namespace EVOCUTManager.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/rfp-cli/rfp-cli"), tool);
             Process.Start("chmod", "+x " + tool).WaitForExit();
             string firmware = Write("firmware.srec", Rec(3, 0x00000000, Bytes(16, 1)), Rec(7, 0));
-            var serialInterface = new SerialInterface { Flash_sFlashTool = tool };
 
             using (var machine = new MachineStandIn())
+            using (var h = new ProgramHarness(prepareFolder: folder =>
+            {
+                Directory.CreateDirectory(Path.Combine(folder, "Setup"));
+                File.WriteAllText(Path.Combine(folder, "Setup", "UserSetup.xml"), "<Setup><Configuration><Flash_sFlashTool>" + tool + "</Flash_sFlashTool></Configuration></Setup>");
+            }))
             using (var answerer = new DialogAnswerer())
             {
+                SerialInterface serialInterface = h.Mediator.GetSerialInterface();
                 // Once the dialog shows the boot port, the file is chosen and Start clicked.
                 bool bStarted = false;
                 answerer.OnForm = f =>
                 {
                     if (DateTime.Now > deadline) f.Close();
-                    if (bStarted || !Field<Label>(f, "label_Connected").Text.StartsWith(serialInterface.Flash_sConnected)) return;
+                    if (!(f is Update_dlg) || bStarted || !Field<Label>(f, "label_Connected").Text.StartsWith(serialInterface.Flash_sConnected)) return;
                     bStarted = true;
                     Field<TextBox>(f, "textBox_HexFileName").Text = firmware;
                     // Clicked from the message loop: the answerer's timer must tick in the boxes
@@ -165,14 +170,18 @@ namespace EVOCUTManager.Tests
                 };
                 Assert.True(serialInterface.OpenComPort(machine.PortName, 38400), serialInterface.sMessage);
 
-                Assert.True(serialInterface.ShowUpdateDlg());
-                Assert.Equal(new[] { serialInterface.Flash_ssMessageFlashOK }, answerer.Texts);
+                // The main window's Update button: confirmed, flashed, then disconnected.
+                Button update = (Button)h.MainForm.Controls.Find("button_FlashEC", true)[0];
+                ((TabControl)h.MainForm.Controls.Find("tabControl1", true)[0]).SelectedTab = (TabPage)update.Parent;
+                update.PerformClick();
+                var pack = h.Mediator.GetCurrentLanguagePack();
+                Assert.Equal(new[] { pack["MF_Warning_text_11"], pack["serialInterface_Flash_ssMessageFlashOK"] }, answerer.Texts);
                 Assert.Equal("Operation successful", serialInterface.sMessage);
+                Assert.False(serialInterface.IsPortOpen());
 
                 string port = serialInterface.GetFlashToolUsbPort();
                 Assert.False(serialInterface.FlashEC(Write("notes.srec", "Firmware 1.2"), tool, port));
                 Assert.Contains("no S-record", serialInterface.sMessage);
-                serialInterface.CloseComPort();
             }
         }
 
