@@ -147,6 +147,33 @@ namespace EvoCutComIo
                 sMessage = string.Format("Block table: {0} blocks of {1} bytes, 0x{2:X6} - 0x{3:X6}", blockTable.Count, iBlockSize, blockTable.Keys.First(), blockTable.Keys.Last() + iBlockSize - 1);
         }
 
+        /// <summary>
+        /// Runs a programming with the frame parser and the receipts off (boot data may hold
+        /// 16 16) and restores both after it; a fault is written to rt and gives false.
+        /// </summary>
+        private bool ImBootModus(Action programmieren)
+        {
+            bool bSendMessageReceived = serialInterface.sendMessageReceived;
+            bool bNeueNachricht = comPort.neueNachricht;
+            try
+            {
+                serialInterface.Set_sendMessageReceived(false);
+                comPort.neueNachricht = true;
+                programmieren();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                AddToInfo(ex.Message, Color.Red);
+                return false;
+            }
+            finally
+            {
+                serialInterface.Set_sendMessageReceived(bSendMessageReceived);
+                comPort.neueNachricht = bNeueNachricht;
+            }
+        }
+
         #region Renesas boot
 
         /// <summary>
@@ -156,14 +183,8 @@ namespace EvoCutComIo
         /// </summary>
         public bool DoProgEvocut()
         {
-            bool bSendMessageReceived = serialInterface.sendMessageReceived;
-            bool bNeueNachricht = comPort.neueNachricht;
-            try
+            return ImBootModus(() =>
             {
-                // Frame parser and receipts off: boot data may hold 16 16.
-                serialInterface.Set_sendMessageReceived(false);
-                comPort.neueNachricht = true;
-
                 if (blockTable.Count == 0)
                     throw new Exception("The block table is empty");
 
@@ -199,18 +220,7 @@ namespace EvoCutComIo
                     BootCommand(BootPacket(0x81, 0x13, block.Value), 0x13, TIMEOUT_REPLY);
                 }
                 AddToInfo(string.Format("{0} blocks written", blockTable.Count));
-                return true;
-            }
-            catch (Exception ex)
-            {
-                AddToInfo(ex.Message, Color.Red);
-                return false;
-            }
-            finally
-            {
-                serialInterface.Set_sendMessageReceived(bSendMessageReceived);
-                comPort.neueNachricht = bNeueNachricht;
-            }
+            });
         }
 
         /// <summary>
@@ -284,13 +294,8 @@ namespace EvoCutComIo
         /// </summary>
         private bool DoProgM16C(string sDevice)
         {
-            bool bSendMessageReceived = serialInterface.sendMessageReceived;
-            bool bNeueNachricht = comPort.neueNachricht;
-            try
+            return ImBootModus(() =>
             {
-                serialInterface.Set_sendMessageReceived(false);
-                comPort.neueNachricht = true;
-
                 if (blockTable.Count == 0)
                     throw new Exception("The page table is empty");
 
@@ -336,18 +341,7 @@ namespace EvoCutComIo
                         throw new Exception(string.Format("{0}: program error at 0x{1:X6}", sDevice, page.Key));
                 }
                 AddToInfo(string.Format("{0}: {1} pages written", sDevice, blockTable.Count));
-                return true;
-            }
-            catch (Exception ex)
-            {
-                AddToInfo(ex.Message, Color.Red);
-                return false;
-            }
-            finally
-            {
-                serialInterface.Set_sendMessageReceived(bSendMessageReceived);
-                comPort.neueNachricht = bNeueNachricht;
-            }
+            });
         }
 
         /// <summary>
