@@ -31,9 +31,9 @@ namespace EvoCutComIo
 
                 S19 S19file = new S19(S19FileName, false);
 
-                // The loop stops at this entry, so it and every later record are skipped.
+                // The loop stops at this entry, so only the file's last line (its end record) is skipped.
                 if (bIgnorLastLine)
-                    S19file.SRecordLines[S19file.SRecordLines.Count - 2] = null;
+                    S19file.SRecordLines[S19file.SRecordLines.Count - 1] = null;
 
 
                 foreach (S19Line ThisRecord in S19file.SRecordLines)

@@ -172,6 +172,11 @@ namespace EVOCUTManager
         {
             InitializeComponent();
             this._mediator = mediator;
+            // Under Mono a DropDownList ComboBox raises no TextChanged when its selection changes,
+            // so the right side's boxes also compare and recolour on SelectedIndexChanged.
+            for (int n = 1; n <= 12; n++)
+                foreach (string s in new[] { "CS", "CO" })
+                    ((ComboBox)Controls.Find($"comboBox_{s}_R_Feeder_Slot_{n}", true)[0]).SelectedIndexChanged += comboBox_CS_R_Feeder_Slot_1_TextChanged;
 
             // The form is registered twice, as a receiver of updates and as a component. Both
             // registrations are undone together only through Unregister when the form really

@@ -125,6 +125,8 @@ namespace EVOCUTManager
                     farbeCell.Style.BackColor = Color.Red;
                 }
             }
+            // Under Mono a cell's new colour shows only once the grid is painted again.
+            dataGridView1.Invalidate();
         }
     }
 }

@@ -62,7 +62,7 @@ namespace EvoCutMachine
             for (int n = 1; n <= 12; n++)
             {
                 feederEinstellungen[2 + 2 * n] = (byte)(n + 2);     // Farbe
-                feederEinstellungen[3 + 2 * n] = (byte)(n % 7 + 3); // Querschnitt
+                feederEinstellungen[3 + 2 * n] = (byte)(n % 5 + 5); // Querschnitt: 0,50 to 2,50 mm², which every slot takes
             }
         }
 

@@ -103,7 +103,9 @@ namespace Zuby.ADGV
             string filter = (value == null || value == DBNull.Value)
                 ? "[" + name + "] IS NULL"
                 : "[" + name + "] = '" + value.ToString().Replace("'", "''") + "'";
-            FilterStringChanged?.Invoke(this, new FilterEventArgs { FilterString = filter });
+            // Raised once the click has been handled: the owner rebinds the rows at once, and
+            // Mono's click handling goes on with the clicked row's index.
+            BeginInvoke(new Action(() => FilterStringChanged?.Invoke(this, new FilterEventArgs { FilterString = filter })));
         }
     }
 

@@ -56,7 +56,7 @@ namespace EVOCUTManager.Tests
         {
             using (var machine = new MachineStandIn())
             using (var h = new ProgramHarness())
-            using (new DialogAnswerer())
+            using (new DialogAnswerer(onForm: f => AnswerFileDialog(f, Path.Combine(h.Folder, "Neu.xml"))))
             {
                 FeederAssembly fa = NewSetupFromMachine(h, machine);
                 try
@@ -74,6 +74,49 @@ namespace EVOCUTManager.Tests
                         Assert.Equal(ColorTranslator.FromHtml(farben[co.Text].SecondaryColor), C<Panel>(h.MainForm, "panel_R_FV_Slot_" + n).BackColor);
                         Assert.Equal(Color.White, cs.BackColor);
                     }
+
+                    // New and then Save keep every slot of the machine's block.
+                    var neu = new Dictionary<string, string>(h.Mediator.GetCurrentExtraFBSetups());
+                    C<Button>(fa, "button_Feeder_Save").PerformClick();
+                    XElement gespeichert = XDocument.Load(Path.Combine(h.Folder, "Neu.xml")).Root.Element("Values");
+                    for (int n = 1; n <= 12; n++)
+                    {
+                        foreach (string s in new[] { "CS", "CO" })
+                        {
+                            string maschine = C<TextBox>(fa, $"textBox_{s}_L_Feeder_Slot_{n}").Text;
+                            Assert.Equal(maschine, neu[$"Text_comboBox_{s}_R_Feeder_Slot_{n}"]);
+                            Assert.Equal(maschine, (string)gespeichert.Element($"Text_comboBox_{s}_R_Feeder_Slot_{n}"));
+                        }
+                    }
+                }
+                finally
+                {
+                    h.Mediator.GetSerialInterface().CloseComPort();
+                    fa.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void ColourChosenOnTheRightColoursItsPanelsAndMarksTheSlotAgainstTheMachine()
+        {
+            using (var machine = new MachineStandIn())
+            using (var h = new ProgramHarness())
+            using (new DialogAnswerer())
+            {
+                FeederAssembly fa = NewSetupFromMachine(h, machine);
+                try
+                {
+                    ComboBox farbe = C<ComboBox>(fa, "comboBox_CO_R_Feeder_Slot_3");
+                    Assert.NotEqual(Color.Red, farbe.BackColor);
+                    string andere = farbe.Items.Cast<string>().First(f => f != "" && f != farbe.Text);
+                    farbe.SelectedItem = andere;
+
+                    ColorInfo info = h.Mediator.GetColorMappingsSetups()[andere];
+                    Assert.Equal(ColorTranslator.FromHtml(info.PrimaryColor), C<Panel>(fa, "panel_R_L_Feeder_Slot_3").BackColor);
+                    Assert.Equal(ColorTranslator.FromHtml(info.SecondaryColor), C<Panel>(fa, "panel_R_R_Feeder_Slot_3").BackColor);
+                    Assert.Equal(Color.Red, farbe.BackColor);
+                    Assert.NotEqual(Color.Red, C<ComboBox>(fa, "comboBox_CO_R_Feeder_Slot_2").BackColor);
                 }
                 finally
                 {

@@ -31,16 +31,17 @@ namespace EVOCUTManager.Tests
         }
 
         [Fact]
-        public void ReadS19KeepsS2AndS3DataByAddress_IgnoringTheLastLineDropsTheLastTwoRecords()
+        public void ReadS19KeepsS2AndS3DataByAddress_IgnoringTheLastLineLeavesOutOnlyTheLastLine()
         {
-            string file = Write("test.srec",
+            string[] lines = {
                 Rec(0, 0, 0x48, 0x44, 0x52),
                 Rec(1, 0x0010, 0xAA, 0xBB),
                 Rec(2, 0x012345, 0x01, 0x02, 0x03),
                 Rec(3, 0x00200000, 0x04, 0x05),
                 Rec(2, 0x012400, 0x06),
                 Rec(8, 0x012345),
-                "");
+                "" };
+            string file = Write("test.srec", lines);
             var readS19 = new ReadS19();
 
             Assert.True(readS19.Read(file, false), readS19.sMessage);
@@ -49,7 +50,12 @@ namespace EVOCUTManager.Tests
                 new object[] { readS19.TableDataBytes[0x012345L], readS19.TableDataBytes[0x012347L], readS19.TableDataBytes[0x200001L], readS19.TableDataBytes[0x012400L] });
             Assert.False(readS19.TableDataBytes.ContainsKey(0x0010L));
 
+            // The end record is the last line: every data record is kept.
             Assert.True(readS19.Read(file, true), readS19.sMessage);
+            Assert.Equal(6, readS19.TableDataBytes.Count);
+
+            // Without an end record the last data record is the last line and only it is left out.
+            Assert.True(readS19.Read(Write("noend.srec", lines.Take(5).ToArray()), true), readS19.sMessage);
             Assert.Equal(5, readS19.TableDataBytes.Count);
             Assert.False(readS19.TableDataBytes.ContainsKey(0x012400L));
         }
@@ -93,10 +99,10 @@ namespace EVOCUTManager.Tests
                 Assert.True(File.Exists(image), machine.Log);
             }
 
-            // The last two records (data at 0x3000 and S7) are left out; blocks of 1024 bytes.
+            // Every data record, the last one right before S7 as well; blocks of 1024 bytes.
             var expected = new ReadS19();
-            Assert.True(expected.Read(file, true));
-            AssertImage(expected.TableDataBytes, image, 3 * 1024);
+            Assert.True(expected.Read(file, false));
+            AssertImage(expected.TableDataBytes, image, 4 * 1024);
         }
 
         [Fact]

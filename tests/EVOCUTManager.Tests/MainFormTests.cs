@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -33,19 +34,14 @@ namespace EVOCUTManager.Tests
             return false;
         }
 
-        /// <summary>A mouse click as the grid raises it: cell (row >= 0) or header (row -1).</summary>
+        /// <summary>A mouse click in the middle of a cell (row >= 0) or header (row -1), as the grid gets it.</summary>
         static void Maus(DataGridView g, string column, int row, MouseButtons button)
         {
-            int col = g.Columns[column].Index;
-            var args = new DataGridViewCellMouseEventArgs(col, row, 1, 1, new MouseEventArgs(button, 1, 1, 1, 0));
-            if (row >= 0)
-            {
-                g.CurrentCell = g.Rows[row].Cells[col];
-                Invoke(g, "OnCellClick", new DataGridViewCellEventArgs(col, row));
-                Invoke(g, "OnCellMouseClick", args);
-            }
-            else
-                Invoke(g, "OnColumnHeaderMouseClick", args);
+            Rectangle r = g.GetCellDisplayRectangle(g.Columns[column].Index, row, false);
+            var args = new MouseEventArgs(button, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string method in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                Invoke(g, method, args);
+            Application.DoEvents();
         }
 
         static void Invoke(DataGridView g, string method, EventArgs e) =>
@@ -105,6 +101,29 @@ namespace EVOCUTManager.Tests
                 Assert.Equal(new[] { "AktuelleLeitung", "Stückzahl", "Länge" },
                     Grid(h).Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Take(3).Select(c => c.DataPropertyName));
             }
+        }
+
+        [Fact]
+        public void InfoShowsBothVersionsAndTheMachineAndCompanyOfTheSetup()
+        {
+            Action<string> setupDatei = folder =>
+            {
+                Directory.CreateDirectory(Path.Combine(folder, "Setup"));
+                new XDocument(new XElement("Setup", new XElement("Configuration", new XElement("MaschineName", "Testmaschine"),
+                    new XElement("Firmenname", "Testfirma"), new XElement("Homepage", "www.test.example"))))
+                    .Save(Path.Combine(folder, "Setup", "UserSetup.xml"));
+            };
+            string text = null;
+            using (var h = new ProgramHarness(prepareFolder: setupDatei))
+            using (new DialogAnswerer(onForm: f => { if (f is Info i) { text = Ctl<Label>(i, "label_Info_Text").Text; i.Close(); } }))
+            {
+                Button info = Ctl<Button>(h.MainForm, "button_InfoVersion");
+                ((TabControl)info.Parent.Parent).SelectedTab = (TabPage)info.Parent;
+                info.PerformClick();
+            }
+            Assert.Equal(new[] { "Testmaschine", "EVOCUTManager " + typeof(MainForm).Assembly.GetName().Version,
+                "EvoCutComIo " + typeof(EvoCutComIo.SerialInterface).Assembly.GetName().Version, "", "Testfirma" }, text.Split('\n').Take(5));
+            Assert.EndsWith("\nwww.test.example", text);
         }
 
         [Fact]
