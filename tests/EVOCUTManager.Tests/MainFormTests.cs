@@ -104,29 +104,6 @@ namespace EVOCUTManager.Tests
         }
 
         [Fact]
-        public void InfoShowsBothVersionsAndTheMachineAndCompanyOfTheSetup()
-        {
-            Action<string> setupDatei = folder =>
-            {
-                Directory.CreateDirectory(Path.Combine(folder, "Setup"));
-                new XDocument(new XElement("Setup", new XElement("Configuration", new XElement("MaschineName", "Testmaschine"),
-                    new XElement("Firmenname", "Testfirma"), new XElement("Homepage", "www.test.example"))))
-                    .Save(Path.Combine(folder, "Setup", "UserSetup.xml"));
-            };
-            string text = null;
-            using (var h = new ProgramHarness(prepareFolder: setupDatei))
-            using (new DialogAnswerer(onForm: f => { if (f is Info i) { text = Ctl<Label>(i, "label_Info_Text").Text; i.Close(); } }))
-            {
-                Button info = Ctl<Button>(h.MainForm, "button_InfoVersion");
-                ((TabControl)info.Parent.Parent).SelectedTab = (TabPage)info.Parent;
-                info.PerformClick();
-            }
-            Assert.Equal(new[] { "Testmaschine", "EVOCUTManager " + typeof(MainForm).Assembly.GetName().Version,
-                "EvoCutComIo " + typeof(EvoCutComIo.SerialInterface).Assembly.GetName().Version, "", "Testfirma" }, text.Split('\n').Take(5));
-            Assert.EndsWith("\nwww.test.example", text);
-        }
-
-        [Fact]
         public void RowsEnteredAndSavedOpenAgainTheSame_NewAsksOnlyWhenRowsExist()
         {
             using (var h = new ProgramHarness())

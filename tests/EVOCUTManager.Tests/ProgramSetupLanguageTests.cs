@@ -8,7 +8,7 @@ using Xunit;
 namespace EVOCUTManager.Tests
 {
     /// <summary>
-    /// Program Setup and Language, opened from the main window's buttons.
+    /// Program Setup, Language and Info, opened from the main window's buttons.
     /// </summary>
     public class ProgramSetupLanguageTests
     {
@@ -41,6 +41,26 @@ namespace EVOCUTManager.Tests
             Klick(h, button);
             Assert.True(bGestartet);
             return answerer;
+        }
+
+        [Fact]
+        public void InfoShowsBothVersionsAndTheMachineAndCompanyOfTheSetup()
+        {
+            Action<string> setupDatei = folder =>
+            {
+                Directory.CreateDirectory(Path.Combine(folder, "Setup"));
+                new XDocument(new XElement("Setup", new XElement("Configuration", new XElement("MaschineName", "Testmaschine"),
+                    new XElement("Firmenname", "Testfirma"), new XElement("Homepage", "www.test.example"))))
+                    .Save(Path.Combine(folder, "Setup", "UserSetup.xml"));
+            };
+            string text = null;
+            using (ProgramHarness h = new ProgramHarness(prepareFolder: setupDatei))
+            using (Bedienen<Info>(h, "button_InfoVersion", i => text = Ctl<Label>(i, "label_Info_Text").Text))
+            {
+            }
+            Assert.Equal(new[] { "Testmaschine", "EVOCUTManager " + typeof(MainForm).Assembly.GetName().Version,
+                "EvoCutComIo " + typeof(EvoCutComIo.SerialInterface).Assembly.GetName().Version, "", "Testfirma" }, text.Split('\n').Take(5));
+            Assert.EndsWith("\nwww.test.example", text);
         }
 
         [Fact]
