@@ -58,6 +58,8 @@ namespace EvoCutComIo
         SerialPort _serialPort = null;
 
         int iCntBuffer = 0;
+        // Held by the receive handler and by ClearInBinBuffer, so neither runs inside the other.
+        readonly object oEmpfang = new object();
 
         public string sMessage = "";
         public bool sendMessageReceived = true;
@@ -86,14 +88,17 @@ namespace EvoCutComIo
 
         }
         /// <summary>
-        /// Resets the count before filling, so a handler running between the two steps appends at
-        /// the start rather than after stale data.
+        /// Runs while the receive handler is held off, so bytes arriving meanwhile are written from
+        /// index 0 once the buffer is clear.
         /// </summary>
         public void ClearInBinBuffer(byte bDefault = 0)
         {
-            iCntBuffer = 0;
-            for (int i = 0; i < BUFFER_LAENGE; i++)
-            { inBinBuffer[i] = bDefault; }
+            lock (oEmpfang)
+            {
+                iCntBuffer = 0;
+                for (int i = 0; i < BUFFER_LAENGE; i++)
+                { inBinBuffer[i] = bDefault; }
+            }
         }
         /// <summary>
         /// Recreates both buffers, so any array handed out earlier by the getters no longer
@@ -110,10 +115,10 @@ namespace EvoCutComIo
                 _serialPort = new SerialPort(sPortName);
                 _serialPort.ReadBufferSize = 10000;       // Default= 4096 Bytes
                 _serialPort.BaudRate = BaudRate;
-                _serialPort.Parity = Parity.None;
-                _serialPort.StopBits = StopBits.One;
-                _serialPort.DataBits = 8;
-                _serialPort.Handshake = Handshake.None;
+                _serialPort.Parity = Parity;
+                _serialPort.StopBits = StopBits;
+                _serialPort.DataBits = DataBits;
+                _serialPort.Handshake = Handshake;
                 _serialPort.RtsEnable = true;
                 _serialPort.DtrEnable = true;
                 _serialPort.ReadTimeout = 500;
@@ -145,10 +150,10 @@ namespace EvoCutComIo
                 _serialPort = new SerialPort(sPortName);
                 _serialPort.ReadBufferSize = 10000;       // Default= 4096 Bytes
                 _serialPort.BaudRate = BaudRate;
-                _serialPort.Parity = Parity.None;
-                _serialPort.StopBits = StopBits.One;
-                _serialPort.DataBits = 8;
-                _serialPort.Handshake = Handshake.None;
+                _serialPort.Parity = Parity;
+                _serialPort.StopBits = StopBits;
+                _serialPort.DataBits = DataBits;
+                _serialPort.Handshake = Handshake;
                 _serialPort.RtsEnable = false;
                 _serialPort.DtrEnable = false;
                 _serialPort.ReadTimeout = 500;
@@ -322,21 +327,30 @@ namespace EvoCutComIo
         {
             SerialPort sp = (SerialPort)sender;
 
-            // At most BUFFER_LAENGE bytes per event; anything left stays in the driver buffer for
-            // the next event.
-            int iAnzahl = Math.Min(sp.BytesToRead, BUFFER_LAENGE);
-
-            // If the new bytes would not fit, whatever was collected is dropped and writing starts
-            // again at 0; a frame cut by this reset is lost.
-            if (iCntBuffer + iAnzahl > BUFFER_LAENGE)
+            lock (oEmpfang)
             {
-                iCntBuffer = 0;
+                // At most BUFFER_LAENGE bytes per event; anything left stays in the driver buffer
+                // for the next event.
+                int iAnzahl = Math.Min(sp.BytesToRead, BUFFER_LAENGE);
+
+                // If the new bytes would not fit, whatever was collected is dropped and writing
+                // starts again at 0; a frame cut by this reset is lost.
+                if (iCntBuffer + iAnzahl > BUFFER_LAENGE)
+                {
+                    iCntBuffer = 0;
+                }
+
+                iCntBuffer += sp.Read(inBinBuffer, iCntBuffer, iAnzahl);
+
+                DataReceived = true;
+                // One event can bring several frames: after a dropped one the next is read at once.
+                int iVorher;
+                do
+                {
+                    iVorher = iCntBuffer;
+                    LeseNachricht();
+                } while (iCntBuffer < iVorher && !neueNachricht);
             }
-
-            iCntBuffer += sp.Read(inBinBuffer, iCntBuffer, iAnzahl);
-
-            DataReceived = true;
-            LeseNachricht();
         }
 
 
@@ -369,11 +383,12 @@ namespace EvoCutComIo
             // Example: bytes 0x00 and 0x20 at offsets 3 and 4 give a frame of 32 bytes.
             nachrichtLaenge = (inBinBuffer[iStart + NACHRICHTEN_LAENGE_H] << 8) | inBinBuffer[iStart + NACHRICHTEN_LAENGE_L]; //read Messagelength
 
-            // A length below 15 cannot hold header, checksum and end byte; the bytes stay in the
-            // buffer and the same frame is found again next time.
+            // A length below 15 cannot hold header, checksum and end byte; the two start bytes are
+            // dropped, so the search goes on behind them.
             if (nachrichtLaenge < START_DATEN + 2)
             {
                 sMessage = "Error Nachrichtenlänge";
+                inBinBuffer = ReduceBuffer(inBinBuffer, iCntBuffer, out iCntBuffer, iStart + 2);
                 return;
             }
 
@@ -384,13 +399,13 @@ namespace EvoCutComIo
             }
 
 
-            // Wrong end byte: nothing is consumed, so the same start is found again on every
-            // event.
+            // Wrong end byte: the two start bytes are dropped, so the search goes on behind them.
             if (inBinBuffer[nachrichtLaenge + iStart - 1] != ENDBYTE)
             {
 
 
                 sMessage = "Error Nachrichtenlänge";
+                inBinBuffer = ReduceBuffer(inBinBuffer, iCntBuffer, out iCntBuffer, iStart + 2);
 
             }
             else
@@ -406,12 +421,13 @@ namespace EvoCutComIo
                 }
                 checksumBuffer = inBinBuffer[iStart + nachrichtLaenge - 2]; //read the checksum from the buffer
 
-                // A checksum mismatch only sets sMessage; the frame is still handed on and
+                // A frame whose checksum does not match is dropped, neither handed on nor
                 // acknowledged.
                 if (checksumCalc != checksumBuffer)
                 {
                     sMessage = "CheckSumme error ChecksumBuffer: " + checksumBuffer.ToString("X2") + " ChecksumCalc:" + checksumCalc.ToString("X2") + " ";
-
+                    inBinBuffer = ReduceBuffer(inBinBuffer, iCntBuffer, out iCntBuffer, nachrichtLaenge + iStart);
+                    return;
                 }
 
                 // Copies from the first start byte to the end byte; any bytes before iStart are

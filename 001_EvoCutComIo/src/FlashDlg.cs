@@ -306,8 +306,8 @@ namespace EvoCutComIo
                         if (!serialInterface.GetGrundparameter(5))
                         {
                             AddToInfo("-Error- Get Device Parameter: " + serialInterface.sMessage);
-                            // Returns before the update() at the end, so the button states are not
-                            // refreshed on this path.
+                            // The port stays open: the buttons show it.
+                            update();
                             return;
                         }
 
@@ -398,7 +398,7 @@ namespace EvoCutComIo
 
             try
             {
-                sText = System.DateTime.Now.ToString("hh:mm:ss") + " - " + sTextBuffer + "\n";
+                sText = System.DateTime.Now.ToString("HH:mm:ss") + " - " + sTextBuffer + "\n";
                 richTextBox1.AppendText(sText);
                 richTextBox1.Select(iTextLength, sText.Length);
                 richTextBox1.SelectionColor = col;
@@ -430,7 +430,7 @@ namespace EvoCutComIo
                 int iTextLength = 0;
 
                 iTextLength = richTextBox1.TextLength;
-                sText = System.DateTime.Now.ToString("hh:mm:ss") + " - " + sTextBuffer + "\n";
+                sText = System.DateTime.Now.ToString("HH:mm:ss") + " - " + sTextBuffer + "\n";
                 richTextBox1.AppendText(sText);
                 richTextBox1.Select(iTextLength, sText.Length);
                 richTextBox1.SelectionColor = col;
@@ -886,12 +886,12 @@ namespace EvoCutComIo
                     checkBox_ViewDeviceInformation.Checked = bDeviceInfo;
                     checkBox_AutomaticProgrammingMode.Checked = bAutoProgDevice;
                     textBox1.Text = sFileName;
-                    // Throws FormatException when Device is empty or not a number, and the
-                    // SelectedIndex setter throws for anything outside 0 to 2; the catch below
-                    // rethrows both. Both checkboxes are set before this line because the
-                    // SelectedIndexChanged it raises calls update(), which unchecks them again for
-                    // indices 1 and 2.
-                    comboBox1.SelectedIndex = int.Parse(sDevice);
+                    // An empty Device keeps index 0, chosen above. Throws FormatException when
+                    // Device is not a number, and the SelectedIndex setter throws for anything
+                    // outside 0 to 2; the catch below rethrows both. Both checkboxes are set before
+                    // this line because the SelectedIndexChanged it raises calls update(), which
+                    // unchecks them again for indices 1 and 2.
+                    if (sDevice != "") comboBox1.SelectedIndex = int.Parse(sDevice);
                 }
 
                 update();

@@ -421,7 +421,7 @@ namespace EvoCutComIo
             Action action = () =>
             {
                 int iTextLength = rt.TextLength;
-                string sLine = DateTime.Now.ToString("hh:mm:ss") + " - " + sText + "\n";
+                string sLine = DateTime.Now.ToString("HH:mm:ss") + " - " + sText + "\n";
                 rt.AppendText(sLine);
                 rt.Select(iTextLength, sLine.Length);
                 rt.SelectionColor = col;

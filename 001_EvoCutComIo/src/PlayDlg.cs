@@ -164,6 +164,7 @@ namespace EvoCutComIo
 
             if (iMaxProject == 0)
             {
+                serialInterface.Set_sendMessageReceived(vbSendMessageReceived);
                 sMessage = "iMaxProject==0";
                 bError = true;
                 return;
@@ -286,8 +287,9 @@ namespace EvoCutComIo
                 serialInterface.comPort.ClearNachrichtenBuffer();
                 serialInterface.comPort.SendMessageReceived();
 
-                // Same zero-based range as the project bar. With 1 piece the range is 0..0.
-                progressBar_Job.Maximum = iMaxJob - 1;
+                // Same zero-based range as the project bar. With 1 piece the range is 0..0, and so
+                // with none, whose piece loop does not run.
+                progressBar_Job.Maximum = Math.Max(iMaxJob - 1, 0);
 
                 for (int iMengeCount = 0; iMengeCount < iMaxJob; iMengeCount++)
                 {
@@ -325,18 +327,18 @@ namespace EvoCutComIo
                         serialInterface.comPort.ClearInBinBuffer(0);
                         serialInterface.comPort.ClearNachrichtenBuffer();
 
-                        // Stop is checked before the acknowledge, so the machine gets command 4
-                        // instead of the acknowledge for this piece.
-                        if (bStop)
+                        // Stop, or the dialog closed, is checked before the acknowledge, so the
+                        // machine gets command 4 instead of the acknowledge for this piece.
+                        if (bStop || bCancel)
                         {
                             BufferData = SendData.CommandToBuffer(4, 0, 0, 0, 0, 0);
                             if (!serialInterface.comPort.WriteBin(BufferData, 15, 0))
                             {
                                 serialInterface.Set_sendMessageReceived(vbSendMessageReceived);
-                                sMessage = "User stop";
+                                sMessage = serialInterface.comPort.sMessage;
                                 bCancel = true;
                                 bError = true;
-                                break;
+                                return;
                             }
                             break;
                         }

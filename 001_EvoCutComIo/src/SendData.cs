@@ -218,7 +218,7 @@ namespace EvoCutComIo
         static public byte[] GetBytes_String_Ascii(string val, int charIndex, int charCount, byte[] bval, int byteIndex)
         {
             System.Text.Encoding asciiEnc = System.Text.Encoding.ASCII;
-            int stringLength = val.Length;
+            int stringLength = val.Length - charIndex;
             if (stringLength > charCount)
             {
                 stringLength = charCount;

@@ -111,8 +111,9 @@ namespace EvoCutComIo
 
             if (!bConnected)
             {
-                label_Connected.Text = this.sConnectError;
+                // After UpdateForm, which shows the plain not-connected text.
                 this.UpdateForm();
+                label_Connected.Text = this.sConnectError;
                 Application.DoEvents();
                 return;
             }
@@ -272,6 +273,8 @@ namespace EvoCutComIo
             }
 
             this.StartThread_Process(this.sFlashToolInstaller);
+            // With the tool now there, the device is switched and its port looked for.
+            this.DoApp();
         }
 
         /// <summary>

@@ -1704,12 +1704,12 @@ namespace EVOCUTManager
                     {
                         // get a key for g FB_Setup_Name
                         string keyToReplace = "FBSetup_" + counter.ToString();
-                        ExtraFBSetupsNames.Add(keyToReplace, FB_Setup_Name);
 
                         // Add throws if ExtraFBSetups already holds this name without a matching
-                        // entry in ExtraFBSetupsNames, such as "-". Here the outer catch swallows
-                        // that.
+                        // entry in ExtraFBSetupsNames, such as "-", before the name is listed; the
+                        // outer catch shows that.
                         ExtraFBSetups.Add(FB_Setup_Name, ExtraFBSetupnow);
+                        ExtraFBSetupsNames.Add(keyToReplace, FB_Setup_Name);
                     }
                     else
                     {
@@ -1732,8 +1732,9 @@ namespace EVOCUTManager
                     MessageBox.Show($"'{FB_Setup_Name}' {GetCurrentLanguagePack()["IM_Warning_text_4"]}", GetCurrentLanguagePack()["IM_Warning_text_1_titel"], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, GetCurrentLanguagePack()["IM_Warning_text_1_titel"], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -2059,7 +2060,7 @@ namespace EVOCUTManager
         /// </summary>
         public void InitializeFeederviewer()
         {
-            // This calls InitializeExtraFBSetups, whose Add throws if "-" already exists.
+            // This calls InitializeExtraFBSetups, which sets "-" anew.
             InitializeExtraFBSetups();
         }
 
@@ -2104,8 +2105,8 @@ namespace EVOCUTManager
 
             };
 
-            // Add throws ArgumentException if "-" is already present.
-            ExtraFBSetups.Add("-", defaultFBSetup);
+            // A "-" already present is replaced.
+            ExtraFBSetups["-"] = defaultFBSetup;
             currentExtraFBSetupName = "-";
             // The current setup is the stored dictionary itself, not a copy. Changes to one show
             // in the other.

@@ -383,7 +383,7 @@ namespace EVOCUTManager
         private void expandWindow()
         {
             this.Width += 511;
-            button_Feeder_Extra_EditView.Text = "EinfachView";
+            button_Feeder_Extra_EditView.Text = _mediator.GetCurrentLanguagePack()["Text_button_Feeder_Extra_EditView2"];
             splitContainer1.Panel2Collapsed = false;
             splitContainer1.SplitterDistance = 500;
             UpdateFBsetupCombobox();

@@ -327,7 +327,6 @@ namespace EVOCUTManager
             }
             else
             {
-                this.Close();
                 _mediator.Unregister(this);
             }
         }

@@ -41,8 +41,18 @@ namespace EVOCUTManager
 
                 string filenameWithoutExtension = Path.GetFileNameWithoutExtension(filePath);
 
-                // Laden der XML-Daten in ein XDocument-Objekt.
-                XDocument xmlDoc_Load = XDocument.Load(filePath);
+                // Laden der XML-Daten in ein XDocument-Objekt. A file that cannot be read is
+                // rejected with its error.
+                XDocument xmlDoc_Load;
+                try
+                {
+                    xmlDoc_Load = XDocument.Load(filePath);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, _mediator.GetCurrentLanguagePack()["IM_Warning_text_1_titel"], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 var slots = _mediator.GetSlotMappings();
                 // Allowed cross-sections depend on the unit setting, so an mm file is rejected

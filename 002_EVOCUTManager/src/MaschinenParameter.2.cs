@@ -614,11 +614,10 @@ namespace EVOCUTManager
             if (Machine.SendParameter(5))
                 MessageBox.Show(_mediator.GetCurrentLanguagePack()["MP_Warning_text_2"]);
             else
+            {
                 MessageBox.Show(Machine.sMessage);
-
-            // This log line runs after both outcomes, so a successful upload is also written with
-            // the "SendParameter Error" prefix and whatever sMessage holds then.
-            _mediator.Log("ComDLL SendParameter Error: " + Machine.sMessage);
+                _mediator.Log("ComDLL SendParameter Error: " + Machine.sMessage);
+            }
         }
     }
 }

@@ -30,7 +30,8 @@ namespace EVOCUTManager
 
         public string GetText(string key)
         {
-            return this.Controls[key].Text;
+            // Every control sits inside splitContainer1.
+            return this.Controls.Find(key, true)[0].Text;
         }
 
         public void SetTextboxText(string key, string text)

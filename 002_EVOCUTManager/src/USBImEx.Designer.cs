@@ -107,7 +107,7 @@ namespace EVOCUTManager
             }
             else //For import
             {
-                _mediator.NotifyCreateEmptyDatagrid();
+                // The list is emptied only once a folder or file is chosen.
                 // ①-for all projects
                 if (usbChkbImAlle.Checked)
                 {
@@ -118,6 +118,7 @@ namespace EVOCUTManager
 
                         if (fbd.ShowDialog() == DialogResult.OK)
                         {
+                            _mediator.NotifyCreateEmptyDatagrid();
                             // Attempt to process all files in the selected directory
                             string[] files = Directory.GetFiles(fbd.SelectedPath, "*.txt");
                             foreach (string file in files)
@@ -146,6 +147,7 @@ namespace EVOCUTManager
                         ofd.ShowReadOnly = true;
                         if (ofd.ShowDialog() == DialogResult.OK)
                         {
+                            _mediator.NotifyCreateEmptyDatagrid();
                             ProcessFileAndLoadData(ofd.FileName);                       
                         }
                     }

@@ -213,6 +213,10 @@ namespace EVOCUTManager.Tests
                             Assert.Equal(saved["Text_comboBox_CS_R_Feeder_Slot_" + n], C<TextBox>(h.MainForm, "textBox_CS_FV_Slot_" + n).Text);
                             Assert.Equal(saved["Text_comboBox_CO_R_Feeder_Slot_" + n], C<TextBox>(h.MainForm, "textBox_CO_FV_Slot_" + n).Text);
                         }
+
+                        // The feeder viewer set back to the default setup after the start's.
+                        h.Mediator.InitializeFeederviewer();
+                        Assert.Equal("-", h.Mediator.GetCurrentExtraFBSetupName());
                     }
                     finally
                     {

@@ -106,6 +106,18 @@ namespace EVOCUTManager.Tests
         }
 
         [Fact]
+        public void FlashDlgInAutomaticModeWithoutADeviceKeepsTheController()
+        {
+            using (var dlg = new FlashDlg(true))
+            {
+                dlg.Show();
+                Pump(() => Field<RichTextBox>(dlg, "richTextBox1").Text.Contains("COMDLL Version"), 10);
+                Assert.True(dlg.Visible);
+                Assert.Equal(0, Field<ComboBox>(dlg, "comboBox1").SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void FlashDlgWritesTheM16CPagesOfTheFileIntoTheDeviceInBootMode()
         {
             string image = Path.Combine(dir, "image.mot");

@@ -187,7 +187,7 @@ namespace EVOCUTManager.Tests
 
         /// <summary>
         /// The USB dialog: export (default) or import of a whole folder, with the folder dialog
-        /// answered with sFolder; closed after its action.
+        /// answered with sFolder (null: cancelled); closed after its action.
         /// </summary>
         static void UsbDialog(ProgramHarness h, bool bImport, string sFolder)
         {
@@ -214,8 +214,8 @@ namespace EVOCUTManager.Tests
                 {
                     // Mono's folder dialog form: its dialog keeps the path it is given.
                     FolderBrowserDialog fbd = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    fbd.SelectedPath = sFolder;
-                    f.DialogResult = DialogResult.OK;
+                    fbd.SelectedPath = sFolder ?? "";
+                    f.DialogResult = sFolder == null ? DialogResult.Cancel : DialogResult.OK;
                 }
             }))
             {
@@ -231,6 +231,9 @@ namespace EVOCUTManager.Tests
                 List<string> exportiert = Zeilen(Liste(h, ("1500", "10", 6, 2, "Prüfung"), ("20", "1", 7, 3, "P2"), ("0", "3", 0, 18, "")));
 
                 UsbDialog(h, false, h.Folder);
+                // An import cancelled in the folder dialog keeps the list.
+                UsbDialog(h, true, null);
+                Assert.Equal(exportiert, Zeilen(dgView.dataSet.Tables[0]));
                 UsbDialog(h, true, Path.Combine(h.Folder, "EVODATA"));
 
                 // One file per project, read in folder order and numbered anew: compare without

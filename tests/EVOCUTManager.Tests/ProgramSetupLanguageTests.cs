@@ -69,13 +69,16 @@ namespace EVOCUTManager.Tests
             using (ProgramHarness h = new ProgramHarness())
             {
                 TabControl tabs = Ctl<TabControl>(h.MainForm, "tabControl1");
+                string einheitText = null;
                 using (Bedienen<ProgramParameter>(h, "button_ProgramPa", pp =>
                 {
+                    einheitText = pp.GetText("label_PP_UnitText");
                     Ctl<ComboBox>(pp, "comboBox1").SelectedIndex = 1;
                     Ctl<RadioButton>(pp, "radioButton_PP_Feeder11_1").Checked = true;
                 }))
                 {
                 }
+                Assert.Equal(h.Mediator.GetCurrentLanguagePack()["Text_label_PP_UnitText"], einheitText);
                 Assert.True(h.Mediator.Data.Unit_LengthInch);
                 Assert.Contains(tabs.TabPages.Cast<TabPage>(), p => p.Name == "tabPage3");
 

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using EvoCutComIo;
@@ -113,6 +115,53 @@ namespace EVOCUTManager.Tests
             // Wire 1: one piece (2,1,0), then the last (2,2,0); wire 2: its only piece (2,2,0).
             Assert.Equal(1, Anzahl(machine.Log, "out 16-16-01-00-0F-02-01-00"));
             Assert.Equal(2, Anzahl(machine.Log, "out 16-16-01-00-0F-02-02-00"));
+        }
+
+        [Fact]
+        public void PlayList_OfAnUnknownProject_FailsAndRestoresTheReceipts_AWireWithoutPiecesIsPassed()
+        {
+            using (MachineStandIn machine = new MachineStandIn())
+            using (DialogAnswerer boxes = new DialogAnswerer())
+            {
+                si.comPort.Open(machine.PortName);
+                si.MakeDummyLeitungenDaten(2);
+                Assert.False(si.PlayList("Unbekannt"));
+                Assert.True(si.sendMessageReceived);
+
+                si.MakeDummyLeitungenDaten(2);
+                si.Leitungen[0].Stückzahl = 0;
+                Assert.True(si.PlayList(""), si.sMessage);
+                Assert.Equal("Cable production successful.", boxes.Texts.Last());
+            }
+        }
+
+        [Fact]
+        public void ComPort_DropsFramesWithAWrongChecksumEndByteOrLength_AndTakesTheGoodFrameBehindThem()
+        {
+            using (MachineStandIn cable = new MachineStandIn(false))
+            using (FileStream machine = new FileStream(Path.Combine(Path.GetDirectoryName(cable.PortName), "ttyEC"), FileMode.Open, FileAccess.ReadWrite))
+            {
+                si.comPort.Open(cable.PortName);
+                Func<byte, byte[]> frame = code => SendData.CommandToBuffer(code, 0, 0, 0, 0, 0);
+
+                byte[] prüfsummeFalsch = frame(7);
+                prüfsummeFalsch[13]++;
+                machine.Write(prüfsummeFalsch, 0, 15);
+                machine.Flush();
+                Thread.Sleep(500);
+                Assert.False(si.comPort.neueNachricht);
+
+                byte[] endeFalsch = frame(8), längeFalsch = frame(9);
+                endeFalsch[14] = 0;
+                längeFalsch[4] = 14;
+                byte[] alle = endeFalsch.Concat(längeFalsch).Concat(frame(5)).ToArray();
+                machine.Write(alle, 0, alle.Length);
+                machine.Flush();
+                for (int i = 0; i < 100 && !si.comPort.neueNachricht; i++) Thread.Sleep(20);
+                Assert.True(si.comPort.neueNachricht);
+                Assert.Equal(5, si.comPort.Get_NachrichtenBuffer()[5]);
+                Assert.Equal(0, si.comPort.Get_iCntBuffer());
+            }
         }
 
         [Fact]
